@@ -1,0 +1,20 @@
+using System.Diagnostics;
+using System.IO;
+
+namespace MotimonoTaikenRun
+{
+    class Program
+    {
+        static void Main(string[] args)
+        {
+            // Relative path, so it resolves against the directory the launcher was started in.
+            Directory.SetCurrentDirectory(@"Mines_Demo");
+            if (Process.GetProcessesByName(@"MinesApp001_Main").Length < 1)
+            {
+                Process proc = Process.Start(@"MinesApp001_Main.exe");
+                // Blocks until the new process can take input; throws if it has no message loop.
+                proc.WaitForInputIdle();
+            }
+        }
+    }
+}

@@ -380,8 +380,8 @@ namespace CmnProc
 
             try
             {
-                // \で分割
-                temp = target.Split('\\');
+                // \ または / で分割（Mono の GetFiles は / 区切りで返す）
+                temp = target.Split('\\', '/');
                 // 最終要素を返信値格納
                 retVal = temp[temp.Length - 1];
 
@@ -415,8 +415,8 @@ namespace CmnProc
             {
                 try
                 {
-                    // \で分割
-                    temp = target[i].Split('\\');
+                    // \ または / で分割（Mono の GetFiles は / 区切りで返す）
+                    temp = target[i].Split('\\', '/');
                     // 最終要素を返信値格納
                     retVal[i] = temp[temp.Length - 1];
 

@@ -167,15 +167,17 @@ namespace CmnProc
         /// </summary>
         /// <param name="sql">SQLクエリ</param>
         /// <param name="err">エラー</param>
+        /// <param name="prms">SQL中の @名前 に渡す値</param>
         /// <returns>DataTable</returns>
-        public System.Data.DataTable DB_Get(string sql, ref string err)
+        public System.Data.DataTable DB_Get(string sql, ref string err, params MySqlParameter[] prms)
         {
             try
             {
                 System.Data.DataTable lDataTable = new System.Data.DataTable();
                 // Queries run on the current connection and join any open transaction; the SQL
-                // text is executed as given, with no parameters.
+                // text is executed as given, with prms bound to its @names.
                 var ldataAdapter = new MySqlDataAdapter(sql, conn);
+                ldataAdapter.SelectCommand.Parameters.AddRange(prms);
                 ldataAdapter.Fill(lDataTable);
                 err = "";
 
@@ -200,12 +202,14 @@ namespace CmnProc
         /// </summary>
         /// <param name="sql">SQLクエリ</param>
         /// <param name="err">エラー</param>
+        /// <param name="prms">SQL中の @名前 に渡す値</param>
         /// <returns>0:成功,-1:失敗</returns>
-        public int DB_Ins_and_Upd(string sql, ref string err)
+        public int DB_Ins_and_Upd(string sql, ref string err, params MySqlParameter[] prms)
         {
             try
             {
                 var cmd_Ins = new MySqlCommand(sql, conn);
+                cmd_Ins.Parameters.AddRange(prms);
                 // The affected-row count is discarded, so an UPDATE that matches no rows still
                 // returns 0.
                 cmd_Ins.ExecuteNonQuery();

@@ -302,7 +302,7 @@ namespace Mines_Public
         }
 
 		/// <summary>
-		/// Holds where an error happened and what it was, as text; nothing here fills or reads it.
+		/// Holds where an error happened and what it was, as text; Error_Entry fills it for the error log.
 		/// </summary>
 		public class ErrObj
 		{

@@ -10,7 +10,6 @@ using unoidl.com.sun.star.uno;
 using uno;
 using uno.util;
 
-using Words = unoidl.com.sun.star.text;
 using unoidl.com.sun.star.container;
 using unoidl.com.sun.star.table;
 using unoidl.com.sun.star.drawing;

@@ -27,7 +27,7 @@ namespace Microsoft.Office.Interop.Excel
         /// optional VARIANTs.
         /// </summary>
         [IndexerName("_Default")]
-        object this[[In, Optional, MarshalAs(UnmanagedType.Struct)] object RowIndex, [In, Optional, MarshalAs(UnmanagedType.Struct)] object ColumnIndex]
+        dynamic this[[In, Optional, MarshalAs(UnmanagedType.Struct)] object RowIndex, [In, Optional, MarshalAs(UnmanagedType.Struct)] object ColumnIndex]
         {
             [MethodImpl(MethodImplOptions.PreserveSig)]
             [DispId(0)]
@@ -49,6 +49,19 @@ namespace Microsoft.Office.Interop.Excel
         [MethodImpl(MethodImplOptions.PreserveSig)]
         [DispId(6)]
         void set_Value([In, Optional, MarshalAs(UnmanagedType.Struct)] object RangeValueDataType, [In, Optional, MarshalAs(UnmanagedType.Struct)] object value);
+        /// <summary>
+        /// The same DispId 6 as a plain property, so range.Value = x sets the cell without the
+        /// data-type argument.
+        /// </summary>
+        object Value {
+            [MethodImpl(MethodImplOptions.PreserveSig)]
+            [DispId(6)]
+            [return: MarshalAs(UnmanagedType.Struct)]
+            get;
+            [MethodImpl(MethodImplOptions.PreserveSig)]
+            [DispId(6)]
+            [param: In, MarshalAs(UnmanagedType.Struct)]
+            set; }
         /// <summary>
         /// Left and Top come back as VARIANTs, so they must be converted before use as numbers.
         /// </summary>
@@ -74,11 +87,11 @@ namespace Microsoft.Office.Interop.Excel
     public interface Sheets : IEnumerable
     {
         /// <summary>
-        /// The index may be a 1-based number or a sheet name; the item comes back as IDispatch and
-        /// needs a cast.
+        /// The index may be a 1-based number or a sheet name; the item comes back as IDispatch,
+        /// typed dynamic so it converts to Worksheet or is called late-bound.
         /// </summary>
         [IndexerName("_Default")]
-        object this[[In, MarshalAs(UnmanagedType.Struct)] object Index]
+        dynamic this[[In, MarshalAs(UnmanagedType.Struct)] object Index]
         {
             [DispId(0)]
             [return: MarshalAs(UnmanagedType.IDispatch)]
@@ -154,6 +167,100 @@ namespace Microsoft.Office.Interop.Excel
         [DispId(1923)]
         [return: MarshalAs(UnmanagedType.Interface)]
         Workbook Open([In, MarshalAs(UnmanagedType.BStr)] string Filename, [In, Optional, MarshalAs(UnmanagedType.Struct)] object UpdateLinks, [In, Optional, MarshalAs(UnmanagedType.Struct)] object ReadOnly, [In, Optional, MarshalAs(UnmanagedType.Struct)] object Format, [In, Optional, MarshalAs(UnmanagedType.Struct)] object Password, [In, Optional, MarshalAs(UnmanagedType.Struct)] object WriteResPassword, [In, Optional, MarshalAs(UnmanagedType.Struct)] object IgnoreReadOnlyRecommended, [In, Optional, MarshalAs(UnmanagedType.Struct)] object Origin, [In, Optional, MarshalAs(UnmanagedType.Struct)] object Delimiter, [In, Optional, MarshalAs(UnmanagedType.Struct)] object Editable, [In, Optional, MarshalAs(UnmanagedType.Struct)] object Notify, [In, Optional, MarshalAs(UnmanagedType.Struct)] object Converter, [In, Optional, MarshalAs(UnmanagedType.Struct)] object AddToMru, [In, Optional, MarshalAs(UnmanagedType.Struct)] object Local, [In, Optional, MarshalAs(UnmanagedType.Struct)] object CorruptLoad);
+    }
+
+    /// <summary>
+    /// Excel's application object, declared dispatch-only so each call goes by its DispId and the
+    /// members need not follow the library type's slot order.
+    /// </summary>
+    [ComImport]
+    [Guid("000208D5-0000-0000-C000-000000000046")]
+    [TypeIdentifier]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface _Application
+    {
+        Workbooks Workbooks
+        {
+            [DispId(572)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+        bool Visible
+        {
+            [DispId(558)]
+            get;
+        }
+        bool DisplayAlerts
+        {
+            [DispId(343)]
+            set;
+        }
+        [DispId(302)]
+        void Quit();
+    }
+
+    /// <summary>
+    /// The coclass interface: Activator.CreateInstance of CLSID 00024500-... gives an object cast
+    /// to this type.
+    /// </summary>
+    [ComImport]
+    [Guid("000208D5-0000-0000-C000-000000000046")]
+    [TypeIdentifier]
+    public interface Application : _Application
+    {
+    }
+
+    [ComImport]
+    [Guid("000208DA-0000-0000-C000-000000000046")]
+    [TypeIdentifier]
+    public interface Workbook : _Workbook
+    {
+    }
+
+    [ComImport]
+    [Guid("000208D8-0000-0000-C000-000000000046")]
+    [TypeIdentifier]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface Worksheet
+    {
+        /// <summary>
+        /// Before and After are optional VARIANTs; pass Type.Missing for the one not used.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.PreserveSig)]
+        [DispId(551)]
+        void Copy([In, Optional, MarshalAs(UnmanagedType.Struct)] object Before, [In, Optional, MarshalAs(UnmanagedType.Struct)] object After);
+        string Name
+        {
+            [DispId(110)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [DispId(110)]
+            [param: In, MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+        Range Cells
+        {
+            [DispId(238)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+        Shapes Shapes
+        {
+            [DispId(1377)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+    }
+
+    /// <summary>
+    /// Returned by Shapes.AddPicture; no member of it is called.
+    /// </summary>
+    [ComImport]
+    [Guid("00024439-0000-0000-C000-000000000046")]
+    [TypeIdentifier]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface Shape
+    {
     }
 
     #pragma warning restore 1591

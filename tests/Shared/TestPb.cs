@@ -1,0 +1,22 @@
+using System;
+using System.IO;
+using Mines_Public;
+
+/// <summary>
+/// DB・Pb を使うテスト用: Program.cs と同じ作り方の MinesPub（カレントは bin/Mines_Demo、ログインは power "1" の職員）
+/// </summary>
+public static class TestPb
+{
+    public static MinesPub Create()
+    {
+        Directory.SetCurrentDirectory(Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(TestPb).Assembly.Location), "..", "..", "Mines_Demo")));
+        var pb = new MinesPub();
+        pb.Cmn = new CmnProc.CmnMain();
+        if (pb.Setting_Load(out string err) != 0) throw new Exception(err);
+        pb.Options = new MinesOpt();
+        pb.loginStaff = pb.Get_m_staff(out err, 1, "").Find(s => s.power == "1");
+        pb.DisConnectDB();
+        if (pb.loginStaff == null) throw new Exception("power \"1\" の職員がいません " + err);
+        return pb;
+    }
+}

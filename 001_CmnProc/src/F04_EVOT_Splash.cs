@@ -29,7 +29,8 @@ namespace CmnProc
         internal static void RunSplash(Form frm, Func<bool> end)
         {
             Timer tm = new Timer { Interval = 50 };
-            tm.Tick += (s, e) => { if (end()) { tm.Stop(); frm.Close(); } };
+            // Close() は他スレッドのモーダル表示中に効かないため、スレッドのメッセージループごと終える
+            tm.Tick += (s, e) => { if (end()) { tm.Stop(); Application.ExitThread(); } };
             tm.Start();
             Application.Run(frm);
             tm.Dispose();

@@ -53,7 +53,11 @@ public class CmnProcTests
         cmn.SplashStart2();
         for (int i = 0; i < 100 && !Ui.Forms().OfType<F05_Loading_Splash>().Any(); i++) Thread.Sleep(50);
         Assert.True(Ui.Forms().OfType<F05_Loading_Splash>().Any());
-        Assert.True(Task.Run(() => cmn.SplashStop2()).Wait(10000));
+        // as the screens do: the next screen is shown modally and stops the splash when shown
+        var screen = new Thread(() => { var f = new Form(); f.Shown += (s, e) => { cmn.SplashStop2(); f.Close(); }; f.ShowDialog(); });
+        screen.SetApartmentState(ApartmentState.STA);
+        screen.Start();
+        Assert.True(screen.Join(10000));
         Assert.False(cmn.Data.FlgActiveBack);
         Assert.False(Ui.Forms().OfType<F05_Loading_Splash>().Any());
     }

@@ -525,7 +525,7 @@ namespace Mines_Master
                 // The copy keeps the source extension, so "face.png" becomes pic\tmp\temp.png. An
                 // earlier temp file with the same name is removed first. Setting tempPath is what
                 // marks a new picture for save.
-                this.tempPath =  @"pic\\tmp\\temp" + System.IO.Path.GetExtension(cDialog.FileName);
+                this.tempPath =  @".\pic\\tmp\\temp" + System.IO.Path.GetExtension(cDialog.FileName);
                 if (File.Exists(this.tempPath))
                 {
                     File.Delete(this.tempPath);

@@ -599,7 +599,7 @@ namespace Mines_Master
                 // dialog can change the current directory, because RestoreDirectory is left false.
                 System.IO.Directory.CreateDirectory(@"pic\\tmp\\");
 
-                tempPath = @"pic\\tmp\\temp" + System.IO.Path.GetExtension(frm1.FileName);
+                tempPath = @".\pic\\tmp\\temp" + System.IO.Path.GetExtension(frm1.FileName);
 
                 // The old temp file is removed first so the copy does not meet an earlier picture.
                 if (System.IO.File.Exists(tempPath))

@@ -1756,7 +1756,7 @@ namespace Mines_Master
             if (ret1 != System.Windows.Forms.DialogResult.Cancel)
             {
                 Directory.CreateDirectory(@"pic\\tmp\\");
-                tempPath = @"pic\\tmp\\temp" + Path.GetExtension(ofd.FileName);
+                tempPath = @".\pic\\tmp\\temp" + Path.GetExtension(ofd.FileName);
 
                 if (File.Exists(tempPath))
                 {

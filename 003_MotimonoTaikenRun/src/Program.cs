@@ -14,6 +14,9 @@ namespace MotimonoTaikenRun
                 Process proc = Process.Start(@"MinesApp001_Main.exe");
                 // Blocks until the new process can take input; throws if it has no message loop.
                 proc.WaitForInputIdle();
+                // Under Mono WaitForInputIdle returns at once; waiting for the program's end keeps the
+                // launcher (and a display started for it, such as xvfb-run's) alive while it runs.
+                proc.WaitForExit();
             }
         }
     }

@@ -1,17 +1,18 @@
 -- 新規インストールで各業務が動くための最小データ（体験版には登録画面がないマスタ）
 
 -- 職員（power "1" = マスタメンテナンス可）・利用者（seibetu は seibetuLst の番号）
-INSERT INTO m_staff (staff_id, staff_name, staff_name_2, staff_kana, seibetu, syozoku_id, power, pass) VALUES
- ('S0001', '管理 花子', '管理', 'カンリ ハナコ', '1', '', '1', ''),
- ('S0002', '介護 太郎', '介護', 'カイゴ タロウ', '0', '', '0', '');
-INSERT INTO m_user (user_id, user_name, user_name_2, user_kana, seibetu, kaigodo, keikai_level, kaisu) VALUES
- ('U0001', '見本 一郎', '見本', 'ミホン イチロウ', '0', '0', '0', '0');
+INSERT INTO m_staff (staff_id, staff_name, staff_name_2, staff_kana, image, seibetu, syozoku_id, power, pass) VALUES
+ ('S0001', '管理 花子', '管理', 'カンリ ハナコ', '.\\MinesData\\Staff\\S0001.jpg', '1', '', '1', ''),
+ ('S0002', '介護 太郎', '介護', 'カイゴ タロウ', '.\\MinesData\\Staff\\S0002.jpg', '0', '', '0', '');
+INSERT INTO m_user (user_id, user_name, user_name_2, user_kana, image, seibetu, kaigodo, keikai_level, kaisu) VALUES
+ ('U0001', '見本 一郎', '見本', 'ミホン イチロウ', '.\\MinesData\\User\\U0001.jpg', '0', '0', '0', '0');
 
 -- 持物グループ（kityohin "1" = 貴重品）・カテゴリ（auto_keep_flg "○" = 自動で預かり）・預かり所在（"another" は既定）
 INSERT INTO m_moti_grp (moti_grp_id, moti_grp_no, moti_grp_name, kityohin) VALUES
  ('G01', 1, '衣類', ''), ('G02', 2, '貴重品', '1');
-INSERT INTO m_moti_ctgr (moti_grp_id, moti_ctgr_id, moti_ctgr_no, moti_ctgr_name, auto_keep_flg, keep_syozai_id) VALUES
- ('G01', 'C01', 1, 'シャツ', '', ''), ('G01', 'C02', 2, 'ズボン', '', ''), ('G02', 'C03', 1, '財布', '○', 'another');
+INSERT INTO m_moti_ctgr (moti_grp_id, moti_ctgr_id, moti_ctgr_no, moti_ctgr_name, auto_keep_flg, keep_syozai_id, image) VALUES
+ ('G01', 'C01', 1, 'シャツ', '', '', '.\\MinesData\\Preset\\G01_C01.jpg'), ('G01', 'C02', 2, 'ズボン', '', '', '.\\MinesData\\Preset\\G01_C02.jpg'),
+ ('G02', 'C03', 1, '財布', '○', 'another', '.\\MinesData\\Preset\\G02_C03.jpg');
 INSERT INTO m_keep_syozai (keep_syozai_id, syozai_no, syozai_name, syozai_name2) VALUES
  ('another', 1, 'その他', '他'), ('K01', 2, '事務所金庫', '金庫');
 

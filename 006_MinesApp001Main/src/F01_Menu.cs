@@ -71,6 +71,8 @@ namespace MinesApp001_Main
             if (lblStaff.Text == "") lblStaff.Text = Pb.loginStaff.staff_name;
             //性別アイコンをセット
             picStaff.Image = (Bitmap)(Pb.bmpStaff.Clone());
+            //通信状態表示の開始
+            this.timPingChk.Start();
 
             //スケジュールアプリがなければスケジュールは使えない
             if (!File.Exists(Pb.SubApp_Sche))

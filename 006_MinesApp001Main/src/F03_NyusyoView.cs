@@ -115,6 +115,8 @@ namespace MinesApp001_Main
             // A clone is shown so that disposing picStaff.Image on closing leaves Pb.bmpStaff
             // intact.
             picStaff.Image = (Bitmap)Pb.bmpStaff.Clone();
+            //通信状態表示の開始
+            timPingChk.Start();
 
             // Only the designer columns, bound by DataPropertyName, are shown.
             dgvRegister.AutoGenerateColumns = false;
@@ -719,11 +721,9 @@ namespace MinesApp001_Main
             // end is reset to -1.
             if (ddmSUserIdx > ddmSUserLst.Count - 1) ddmSUserIdx = -1;
 
-            // From here on in this method, the name ddmSUser means this dropdown, not the label
-            // field. The label is reached through ddm.
-            CmnDropDownMenu ddmSUser = new CmnDropDownMenu(ddm, ddmSUserLst, ddm.Width, x, y, ref ddmSUserIdx, "", true, 0, "", true);
-            ddmSUser._Select += new CmnDropDownMenu.Selecter(ev_SUserSelect);
-            ddmSUser.Show();
+            CmnDropDownMenu ddmUser = new CmnDropDownMenu(ddm, ddmSUserLst, ddm.Width, x, y, ref ddmSUserIdx, "", true, 0, "", true);
+            ddmUser._Select += new CmnDropDownMenu.Selecter(ev_SUserSelect);
+            ddmUser.Show();
 
         }
 

@@ -66,6 +66,8 @@ namespace MinesApp001_Main
 
             //-----職員アカウントイメージを取込む-----
             picStaff.Image = (Bitmap)(Pb.bmpStaff.Clone());
+            //-----通信状態表示の開始-----
+            timPingChk.Start();
 
             // 利用者マスタの取得
             List<Mines_Public.m_User> mlst = Pb.Get_m_user(out Pb.Cmn.ErrTxt1, 1, NyusyoInf.user_id);

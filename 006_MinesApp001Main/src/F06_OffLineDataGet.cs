@@ -1685,28 +1685,28 @@ namespace MinesApp001_Main
             // ----- データファイル内をファイル名のみに ----- 
             // PCに保存されている職員の画像を削除
             string[] fileList1 = Pb.Cmn.File.GetFiles_FromDirectory(@"C:\" + Pb.svDataPicStaff, out Pb.Cmn.ErrTxt1, "");
-            for (int i = 0; i < fileList1.Length; i++)
+            for (int i = 0; fileList1 != null && i < fileList1.Length; i++)
             {
                 Pb.Cmn.File.FileDelete(fileList1[i], out Pb.Cmn.ErrTxt1, 5, 0);
             }
 
             // PCに保存されている利用者の画像を削除
             fileList1 = Pb.Cmn.File.GetFiles_FromDirectory(@"C:\" + Pb.svDataPicUser, out Pb.Cmn.ErrTxt1, "");
-            for (int i = 0; i < fileList1.Length; i++)
+            for (int i = 0; fileList1 != null && i < fileList1.Length; i++)
             {
                 Pb.Cmn.File.FileDelete(fileList1[i], out Pb.Cmn.ErrTxt1, 5, 0);
             }
 
             // PCに保存されているプリセットの画像を削除
             fileList1 = Pb.Cmn.File.GetFiles_FromDirectory(@"C:\" + Pb.svDataPicPreset, out Pb.Cmn.ErrTxt1, "");
-            for (int i = 0; i < fileList1.Length; i++)
+            for (int i = 0; fileList1 != null && i < fileList1.Length; i++)
             {
                 Pb.Cmn.File.FileDelete(fileList1[i], out Pb.Cmn.ErrTxt1, 5, 0);
             }
 
             // PCに保存されている持ち物の画像を削除
             fileList1 = Pb.Cmn.File.GetFiles_FromDirectory(@"C:\" + Pb.svDataPicMoti, out Pb.Cmn.ErrTxt1, "");
-            for (int i = 0; i < fileList1.Length; i++)
+            for (int i = 0; fileList1 != null && i < fileList1.Length; i++)
             {
                 Pb.Cmn.File.DirectoryDelete(fileList1[i], out Pb.Cmn.ErrTxt1, true, 5, 0);
             }

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using CmnProc;
 using Mines_Master;
 using Mines_Public;
-using Mines_Sorting;
 
 using MinesApp003_Motimono;
 using MinesApp004_KaigoKiroku;
@@ -1029,24 +1028,24 @@ namespace MinesApp001_Main
             //画像等の削除
 
             string[] files = Pb.Cmn.File.GetFiles_FromDirectory("C:\\" + Pb.svDataPicStaff, out Pb.Cmn.ErrTxt1);
-            for (int i = 0; i < files.Length; i++)
+            for (int i = 0; files != null && i < files.Length; i++)
             {
                 Pb.Cmn.File.FileDelete(files[i], out Pb.Cmn.ErrTxt1,5,0);
             }
 
             files = Pb.Cmn.File.GetFiles_FromDirectory("C:\\" + Pb.svDataPicUser, out Pb.Cmn.ErrTxt1);
-            for (int i = 0; i < files.Length; i++)
+            for (int i = 0; files != null && i < files.Length; i++)
             {
                 Pb.Cmn.File.FileDelete(files[i], out Pb.Cmn.ErrTxt1,5,0);
             }
             files = Pb.Cmn.File.GetFiles_FromDirectory("C:\\" + Pb.svDataPicPreset, out Pb.Cmn.ErrTxt1);
-            for (int i = 0; i < files.Length; i++)
+            for (int i = 0; files != null && i < files.Length; i++)
             {
                 Pb.Cmn.File.FileDelete(files[i], out Pb.Cmn.ErrTxt1,5,0);
             }
 
             files = Pb.Cmn.File.GetFiles_FromDirectory("C:\\" + Pb.svDataPicMoti, out Pb.Cmn.ErrTxt1);
-            for (int i = 0; i < files.Length; i++)
+            for (int i = 0; files != null && i < files.Length; i++)
             {
                 Pb.Cmn.File.DirectoryDelete(files[i], out Pb.Cmn.ErrTxt1, true);
             }

@@ -134,10 +134,29 @@ namespace MinesApp003_Motimono
                 CmnMsgBox.Show("色マスタデータ取得に失敗しました。\r\nデータ取得に失敗しました。", 2, "");
                 return;
             }
-            // The status and list-kubun lists start empty here, and nothing in this constructor
-            // fills them.
-            mMotiStatusLst = new List<m_moti_status>();
-            pb.mMotiListKubunLst = new List<m_moti_list_kubun>();
+            // 持物状態マスタ
+            mMotiStatusLst = Pb.Get_m_moti_status(out Pb.Cmn.ErrTxt1, 1, "");
+            if (Pb.Cmn.ErrTxt1 != "")
+            {
+                Pb._method = "MotiEdit_MotiStatusGet_Get";
+                Pb.Error_Entry("", Pb.Cmn.ErrTxt1);
+                CmnMsgBox.Show("持物状態マスタデータ取得に失敗しました。\r\nデータ取得に失敗しました。", 2, "");
+                return;
+            }
+            motistatusLst = new List<string>();
+            for (int i = 0; i < mMotiStatusLst.Count; i++)
+            {
+                motistatusLst.Add(mMotiStatusLst[i].status_name);
+            }
+            // 持物リスト区分マスタ
+            pb.mMotiListKubunLst = Pb.Get_m_moti_list_kubun(out Pb.Cmn.ErrTxt1, 1, "");
+            if (Pb.Cmn.ErrTxt1 != "")
+            {
+                Pb._method = "MotiEdit_MotiListKubunGet_Get";
+                Pb.Error_Entry("", Pb.Cmn.ErrTxt1);
+                CmnMsgBox.Show("持物リスト区分マスタデータ取得に失敗しました。\r\nデータ取得に失敗しました。", 2, "");
+                return;
+            }
             // 柄マスタ
             mGaraLst = Pb.Get_m_gara(out Pb.Cmn.ErrTxt1, 1, "");
             if (Pb.Cmn.ErrTxt1 != "")

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using Microsoft.VisualBasic.FileIO;
-using Mines;
 
 namespace MinesApp003_Motimono
 {

@@ -8,10 +8,6 @@ using System.Linq;
 using System.Diagnostics;
 using System.Windows.Forms;
 using Mines_Public;
-using Mines_Public.Data;
-using Db = Mines_Public.Data.Db;
-using Cm = CmnProc.Mod_CmnProc;
-using Pb = Mines_Public.Mod_PublicFunc;
 using CmnProc;
 
 namespace MinesApp003_Motimono {
@@ -1041,9 +1037,9 @@ namespace MinesApp003_Motimono {
 
                 // Any chosen file is copied to pic\tmp\temp plus its own extension. An older copy
                 // is deleted first so the copy does not clash with it.
-                Directory.CreateDirectory("pic" + @"\\" + "tmp" + @"\\");
+                Directory.CreateDirectory(@".\pic" + @"\\" + "tmp" + @"\\");
 
-                tempPath = ("pic" + @"\\" + "tmp" + @"\\" + "temp" + Path.GetExtension(ofd.FileName));
+                tempPath = (@".\pic" + @"\\" + "tmp" + @"\\" + "temp" + Path.GetExtension(ofd.FileName));
                 if (File.Exists(tempPath)) File.Delete(tempPath);
 
                 Pb.Cmn.File.FileCopy(ofd.FileName, tempPath, out Pb.Cmn.ErrTxt1);

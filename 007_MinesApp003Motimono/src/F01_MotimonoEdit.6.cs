@@ -321,7 +321,7 @@ namespace MinesApp003_Motimono
                                 // The thumbnail is always 128 by 96 pixels, whatever the aspect
                                 // ratio of the source.
                                 Bitmap tmb = new Bitmap(Pb.bmpCapture, 128, 96);
-                                tmb.Save(tmbPath);
+                                tmb.Save(tmbPath.Replace('\\', '/'));     // GDI+ (Mono) は \ を区切りと見ない
                                 tmb.Dispose();
                             }
                             catch (Exception)

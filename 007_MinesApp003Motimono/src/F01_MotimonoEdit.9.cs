@@ -164,7 +164,7 @@ namespace MinesApp003_Motimono
                                         // the photo with the suffix _tmb.jpg, e.g.
                                         // ...\20240101120000500_tmb.jpg.
                                         Bitmap destBmp = new Bitmap(Pb.bmpCapture, 128, 96);
-                                        destBmp.Save(destDir);
+                                        destBmp.Save(destDir.Replace('\\', '/'));     // GDI+ (Mono) は \ を区切りと見ない
                                         destBmp.Dispose();
                                     }
                                     catch (Exception)
@@ -594,8 +594,8 @@ namespace MinesApp003_Motimono
                 string F;
                 F = "Mines_Cam.txt";
 
-                string sFile = @"tmp\" + F;
-                string dDir = @"cam\" + F;
+                string sFile = @".\tmp\" + F;
+                string dDir = @".\cam\" + F;
 
                 if (!(Directory.Exists(Application.StartupPath + @"\tmp\")))
                 {

@@ -1,0 +1,263 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Mines_Public;
+using MinesApp003_Motimono;
+using MySql.Data.MySqlClient;
+using Xunit;
+
+/// <summary>
+/// 持物編集（テスト用の利用者 T8_U の入所 T8_N・前回入所 T8_M、持物グループ T8G / カテゴリ T8C を作って消す）
+/// </summary>
+public class MotimonoEditTests : IDisposable
+{
+    const string U = "T8_U", N = "T8_N", N0 = "T8_M";
+    readonly MinesPub pb = TestPb.Create();
+    readonly dgvNyusyo ny = new dgvNyusyo { user_id = U, nyusyo_id = N, user_name = "T8 太郎", user_name_2 = "T8", in_dt = "2024/05/01 10:00:00", out_plan = "" };
+
+    public MotimonoEditTests()
+    {
+        Dispose();
+        pb.Ins_m_user(new m_User { user_id = U, user_name = "T8 太郎", user_name_2 = "T8" }, out string err);
+        pb.Ins_d_nyusyo(new d_nyusyo { user_id = U, nyusyo_id = N, in_dt = ny.in_dt, out_dt = "" }, out err);
+        Jpg(@".\MinesData\Preset\T8C.jpg", Color.Blue);
+        pb.Ins_m_moti_grp(new m_Moti_Grp { moti_grp_id = "T8G", moti_grp_no = 99, moti_grp_name = "T8グループ", kityohin = "" }, out err);
+        pb.Ins_m_moti_ctgr(new m_Moti_Ctgr { moti_grp_id = "T8G", moti_ctgr_id = "T8C", moti_ctgr_no = 1, moti_ctgr_name = "T8シャツ", auto_keep_flg = "", keep_syozai_id = "", image = @".\MinesData\Preset\T8C.jpg" }, out err);
+        pb.DisConnectDB();
+        Assert.Equal("", err);
+    }
+
+    public void Dispose()
+    {
+        string err = "";
+        pb.ConnectDB();
+        foreach (string t in new[] { "d_moti_status_list", "d_motimono", "d_nyusyo", "m_user" })
+            pb.DbCon.DB_Ins_and_Upd("DELETE FROM " + t + " WHERE user_id = @u", ref err, new MySqlParameter("@u", U));
+        foreach (string t in new[] { "m_moti_ctgr", "m_moti_grp" })
+            pb.DbCon.DB_Ins_and_Upd("DELETE FROM " + t + " WHERE moti_grp_id = 'T8G'", ref err);
+        pb.DisConnectDB();
+        foreach (string d in Directory.GetDirectories(@"MinesData/Moti", U + "_*")) Directory.Delete(d, true);
+        File.Delete(@"MinesData/Preset/T8C.jpg");
+    }
+
+    static void Jpg(string path, Color c)
+    {
+        Directory.CreateDirectory(Path.GetDirectoryName(path.Replace('\\', '/')));
+        using (var b = new Bitmap(64, 48)) { using (var g = Graphics.FromImage(b)) g.Clear(c); b.Save(path.Replace('\\', '/'), ImageFormat.Jpeg); }
+    }
+
+    static string F(string p) => p.Replace('\\', '/');
+
+    /// <summary>入所 nyusyo に持物を n 件（写真つき）</summary>
+    List<d_motimono> AddItems(int n, string nyusyo = N)
+    {
+        for (int i = 0; i < n; i++)
+        {
+            string id = "2024050110" + i.ToString("0000000");
+            var m = new d_motimono { user_id = U, nyusyo_id = nyusyo, moti_id = id, moti_grp_id = "T8G", moti_ctgr_id = "T8C", moti_name = "T8物" + i,
+                image = string.Format(@"{0}\{1}_{2}\{3}.jpg", pb.XmlDir_Motimono, U, nyusyo, id), tokki = "", keep_flg = "×", keep_syozai_id = "", kityo_flg = "0",
+                chk_flg = "", chk_flg2 = "", color_id = "", color_id2 = "", color_id3 = "", gara_id = "", tokutyo_id = "", syoyu_serial = "", moti_status = "",
+                moti_list_kubun_id = "", add_dt = "2024/05/01 10:00:00", upd_dt = "", proc_flg = "", data_flg = "" };
+            pb.Ins_d_motimono(m, out string err);
+            Assert.Equal("", err);
+            Jpg(m.image, Color.Green);
+        }
+        pb.DisConnectDB();
+        return Items(nyusyo);
+    }
+
+    List<d_motimono> Items(string nyusyo = N)
+    {
+        var l = pb.Get_d_motimono(out string err, 0, U, nyusyo, "");
+        pb.DisConnectDB();
+        return l;
+    }
+
+    int Show(int mode, params Action[] steps) => Ui.Drive(() => F01_MotimonoEdit.ShowForm(pb, ny, mode), steps);
+
+    static F01_MotimonoEdit Fm => Ui.Find<F01_MotimonoEdit>();
+
+    /// <summary>モーダル画面を開く操作はタイマーの外で行う</summary>
+    static Action Later(Action a) => () => Fm.BeginInvoke(a);
+
+    static Action Wait(double sec) => () => { var t = DateTime.Now; while ((DateTime.Now - t).TotalSeconds < sec) Application.DoEvents(); };
+
+    /// <summary>一覧の持物（タイルの写真）を選ぶ</summary>
+    static void Tile(string pic) => Ui.Raise(Ui.AllControls(C<Panel>("pnlMoti")).First(c => c.Name == pic), "OnClick", EventArgs.Empty);
+
+    static T C<T>(string name) where T : class => Ui.Ctl<T>(Fm, name);
+
+    /// <summary>プリセット（持物グループ・カテゴリのボタン）を押す</summary>
+    static void Preset(string grp, string ctgr) =>
+        Ui.Raise(Ui.AllControls(C<Panel>("pnlPreset")).OfType<Button>().First(b => b.Name == grp + "_" + ctgr), "OnClick", EventArgs.Empty);
+
+    [Fact]
+    public void AddFromPreset_InsertsItemWithCategoryPictureAndThumbnail()
+    {
+        Show(1, Later(() => Ui.Click(Fm, "btnPreset")), Later(() => Preset("T8G", "T8C")));
+
+        var m = Items().Single();
+        Assert.Equal("T8シャツ", m.moti_name);
+        Assert.Equal("T8G", m.moti_grp_id);
+        Assert.Equal(File.ReadAllBytes(F(@".\MinesData\Preset\T8C.jpg")), File.ReadAllBytes(F(m.image)));
+        Assert.True(File.Exists(F(m.image).Replace(".jpg", "_tmb.jpg")));
+    }
+
+    [Fact]
+    public void AddWithPhotoFromFile_StoresThatPhoto()
+    {
+        string photo = Path.GetFullPath(@"MinesData/Moti/" + U + "_src/photo.jpg");
+        Jpg(photo, Color.Red);
+        Show(1, Later(() => Ui.Click(Fm, "ddmMotiCtgr")), Later(() => Preset("T8G", "T8C")),
+            Later(() => Ui.Call(Fm, "btnImgLoadFile_Click", null, EventArgs.Empty)),
+            Wait(1),    // ファイル画面のサムネイル作成（UI スレッドへの Invoke）が終わるのを待つ
+            () =>
+            {
+                var d = Ui.Forms().Last();
+                Ui.AllControls(d).OfType<ComboBox>().First(c => c.Text == "").Text = photo;
+                Ui.Answer("Open");
+            },
+            () => Assert.NotNull(C<PictureBox>("picMoti").Image),
+            Later(() => Ui.Click(Fm, "btnApply")));
+
+        var m = Items().Single();
+        Assert.Equal("T8シャツ", m.moti_name);
+        Assert.Equal(File.ReadAllBytes(photo), File.ReadAllBytes(F(m.image)));
+        Assert.True(File.Exists(F(m.image).Replace(".jpg", "_tmb.jpg")));
+    }
+
+    [Fact]
+    public void Edit_SavesTheChangedMemo()
+    {
+        AddItems(1);
+        Show(1, () => C<RadioButton>("rdbEditMode").Checked = true,
+            () => C<TextBox>("txbTokki").Text = "T8メモ",
+            Later(() => Ui.Click(Fm, "btnApply")), () => Ui.Answer("はい"));
+
+        Assert.Equal("T8メモ", Items().Single().tokki);
+    }
+
+    [Fact]
+    public void Delete_RemovesRowAndPicture()
+    {
+        var m = AddItems(1).Single();
+        Show(1, () => C<RadioButton>("rdbEditMode").Checked = true,
+            Later(() => Ui.Click(Fm, "btnDel")), () => Ui.Answer("はい"));
+
+        Assert.Empty(Items());
+        Assert.False(File.Exists(F(m.image)));
+    }
+
+    [Fact]
+    public void CheckEveryItem_ShowsCheckCompleteAndStoresChkFlg()
+    {
+        AddItems(2);
+        bool complete = false;
+        Show(3, () => Tile("pic0"), () => Ui.Click(Fm, "btnMotiChk"),
+            () => Tile("pic1"), Later(() => Ui.Click(Fm, "btnMotiChk")),
+            () => { Ui.Click(Ui.Find<F01_CheckComplete>(), "btnOK"); complete = true; });
+
+        Assert.True(complete);
+        Assert.All(Items(), m => Assert.Equal("○", m.chk_flg));
+    }
+
+    [Fact]
+    public void Discharge_SetsTheStaysOutDate()
+    {
+        Show(2, () => Assert.True(C<Button>("btnTaisyo").Visible), Later(() => Ui.Click(Fm, "btnTaisyo")), () => Ui.Answer("はい"));
+
+        var d = pb.Get_d_nyusyo(out string err, 1, U, N).Single();
+        Assert.NotEqual("", d.out_dt);
+    }
+
+    [Fact]
+    public void SortAndPage_MoreItemsThanAPage()
+    {
+        var all = AddItems(18);     // 4 x 4 で 1 ページ、5 行
+        string rows = "", first = "";
+        Show(1, () => Assert.Equal("5", C<Label>("lblMotiRowAll").Text),
+            () => Ui.Click(Fm, "btnPageDown"),
+            () => rows = C<Label>("lblMotiRowMin").Text + "-" + C<Label>("lblMotiRowMax").Text,
+            () => Ui.Click(Fm, "btnSortTouroku"),
+            () => first = C<List<d_motimono>>("dMotimonoLst")[0].moti_id);
+
+        Assert.Equal("2-5", rows);
+        Assert.Equal(all.Min(m => m.moti_id), first);
+    }
+
+    [Fact]
+    public void PhotoZoom_CheckButtonChecksTheItem()
+    {
+        AddItems(1);
+        Show(3, () => Ui.Click(Fm, "picMoti"),
+            () => Assert.StartsWith("持物名：T8物0\r\n", Ui.Ctl<Label>(Ui.Find<F02_ImageZoom>(), "lblInf").Text),
+            () => { var z = Ui.Find<F02_ImageZoom>(); z.BeginInvoke((Action)(() => Ui.Click(z, "btnChk"))); },
+            () => Ui.Click(Ui.Find<F01_CheckComplete>(), "btnOK"));
+
+        Assert.Equal("○", Items().Single().chk_flg);
+    }
+
+    [Fact]
+    public void StatusList_SavesADaysStatus()
+    {
+        var m = AddItems(1).Single();
+        pb.Options.V7OPT0009 = true;
+        string day = DateTime.Now.ToString("yyyy/MM/dd");
+        Show(1, () => Assert.True(C<Button>("btnStatusList").Visible), Later(() => Ui.Click(Fm, "btnStatusList")),
+            () =>
+            {
+                var f4 = Ui.Find<F04_MotiStatusList>();
+                var dt = Ui.Ctl<System.Data.DataTable>(f4, "DgvMotiStatusDt");
+                Ui.Call(f4, "dgvMotiStatus_CellClick", null, new DataGridViewCellEventArgs(dt.Columns.IndexOf(day), 0));
+                Ui.Call(f4, "ev_MotiStatusSelect", "紛失", 0, "");
+                f4.Close();
+            });
+
+        var st = pb.Get_d_moti_status_list(out string err, 1, U, N, m.moti_id, day).Single();
+        Assert.Equal("MS01", st.moti_status);
+    }
+
+    [Fact]
+    public void AddFromPreviousStay_CopiesTheChosenItems()
+    {
+        pb.Ins_d_nyusyo(new d_nyusyo { user_id = U, nyusyo_id = N0, in_dt = "2024/04/01 10:00:00", out_dt = "2024/04/05 10:00:00" }, out string err);
+        var old = AddItems(2, N0);
+        pb.Options.V7OPT0012 = true;
+        Show(1, Later(() => Ui.Click(Fm, "btnKakoMotiAdd")),
+            () => Ui.Click(Ui.Find<F05_KakoMotiAdd>(), "btnMotiChk"),
+            () => { var f5 = Ui.Find<F05_KakoMotiAdd>(); f5.BeginInvoke((Action)(() => Ui.Click(f5, "btnApply"))); },
+            () => Ui.Answer("はい"));
+
+        var m = Items().Single();
+        Assert.Contains(m.moti_name, old.Select(o => o.moti_name));
+        Assert.True(File.Exists(F(m.image)));
+        Assert.Equal(2, Items(N0).Count);
+    }
+
+    [Fact]
+    public void CameraStandIn_PhotoArrivesAsNewItem()
+    {
+        // テストランナーの下では Application.StartupPath がランナーのフォルダになるので、
+        // 画面が見る cam\ と pic\ をプログラムフォルダ（カメラの代役が置かれた所）へつなぐ
+        foreach (string d in new[] { "cam", "pic" })
+        {
+            string link = Path.Combine(Application.StartupPath, d);
+            if (Path.GetFullPath(link) == Path.GetFullPath(d)) continue;
+            System.Diagnostics.Process.Start("sh", string.Format("-c \"rm -rf '{0}' && ln -s '{1}' '{0}'\"", link, Path.GetFullPath(d))).WaitForExit();
+        }
+        File.Delete(@"cam/Mines_Cam_End.txt");
+        Show(0, () =>
+        {
+            var t = DateTime.Now;
+            while (Items().Count == 0 && (DateTime.Now - t).TotalSeconds < 30) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
+        });
+
+        var m = Items().Single();
+        Assert.True(File.Exists(F(m.image)));
+        Assert.True(File.Exists(@"cam/Mines_Cam_End.txt"));
+    }
+}

@@ -241,14 +241,6 @@ public class MotimonoEditTests : IDisposable
     [Fact]
     public void CameraStandIn_PhotoArrivesAsNewItem()
     {
-        // テストランナーの下では Application.StartupPath がランナーのフォルダになるので、
-        // 画面が見る cam\ と pic\ をプログラムフォルダ（カメラの代役が置かれた所）へつなぐ
-        foreach (string d in new[] { "cam", "pic" })
-        {
-            string link = Path.Combine(Application.StartupPath, d);
-            if (Path.GetFullPath(link) == Path.GetFullPath(d)) continue;
-            System.Diagnostics.Process.Start("sh", string.Format("-c \"rm -rf '{0}' && ln -s '{1}' '{0}'\"", link, Path.GetFullPath(d))).WaitForExit();
-        }
         File.Delete(@"cam/Mines_Cam_End.txt");
         Show(0, () =>
         {

@@ -20,33 +20,24 @@ public class PrintTests
     // 印刷ボタンを押し、印刷処理（BackgroundWorker）の終わりを待って print_out.txt を返す
     static string Print(MinesPub pb, List<d_motimono> lst, int sel, string btn, Action<F03_PrintOption> before = null)
     {
-        // 印刷処理は雛形を Application.StartupPath\Excel から読む。テストではそこが xunit の実行フォルダなので写しておく
-        string dir = Path.Combine(Application.StartupPath, "Excel");
-        bool made = !Directory.Exists(dir);
-        Directory.CreateDirectory(dir);
-        foreach (string f in Directory.GetFiles("Excel")) File.Copy(f, Path.Combine(dir, Path.GetFileName(f)), true);
         File.Delete("print_out.txt");
         var nyusyo = new dgvNyusyo { user_id = "U0001", nyusyo_id = "T9_N1", in_dt = "2024/04/01 10:00:00", out_dt = "", out_plan = "2024/04/08 10:00:00", sougei = "○", in_chk_staff = "管理", out_chk_staff = "", tokki = "" };
         var done = new ManualResetEvent(false);
-        try
-        {
-            Ui.Drive(() => { F03_PrintOption.ShowForm(pb, nyusyo, lst, sel, new List<m_keep_syozai>(), new List<m_Moti_Grp>(), new List<m_color>(), new List<m_moti_status>()); return 0; },
-                () =>
-                {
-                    var f = Ui.Find<F03_PrintOption>();
-                    before?.Invoke(f);
-                    Ui.Ctl<BackgroundWorker>(f, "bgwPrint").DoWork += (s, e) => done.Set();
-                    Ui.Click(f, btn);
-                    Assert.True(done.WaitOne(30000), "印刷処理が終わらない");
-                },
-                () =>
-                {
-                    var f = Ui.Find<F03_PrintOption>();
-                    Assert.Equal(100, Ui.Ctl<ProgressBar>(f, "pgbPrint").Value);
-                    Assert.True(Ui.Ctl<Panel>(f, "pnlButton").Enabled);
-                });
-        }
-        finally { if (made) Directory.Delete(dir, true); }
+        Ui.Drive(() => { F03_PrintOption.ShowForm(pb, nyusyo, lst, sel, new List<m_keep_syozai>(), new List<m_Moti_Grp>(), new List<m_color>(), new List<m_moti_status>()); return 0; },
+            () =>
+            {
+                var f = Ui.Find<F03_PrintOption>();
+                before?.Invoke(f);
+                Ui.Ctl<BackgroundWorker>(f, "bgwPrint").DoWork += (s, e) => done.Set();
+                Ui.Click(f, btn);
+                Assert.True(done.WaitOne(30000), "印刷処理が終わらない");
+            },
+            () =>
+            {
+                var f = Ui.Find<F03_PrintOption>();
+                Assert.Equal(100, Ui.Ctl<ProgressBar>(f, "pgbPrint").Value);
+                Assert.True(Ui.Ctl<Panel>(f, "pnlButton").Enabled);
+            });
         return File.Exists("print_out.txt") ? File.ReadAllText("print_out.txt") : null;
     }
 

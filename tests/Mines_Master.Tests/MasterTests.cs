@@ -16,25 +16,17 @@ using Xunit;
 public class MasterTests : IDisposable
 {
     readonly MinesPub pb = TestPb.Create();
-    readonly string share, picTmp = Path.Combine(Application.StartupPath, "pic");
-    readonly bool shareMade, picMade;
+    readonly string share;
 
     public MasterTests()
     {
         share = "/" + pb.setSys.SvrIP + "/MinesData";
-        shareMade = !Directory.Exists(share);
-        picMade = !Directory.Exists(picTmp);
-        foreach (string d in new[] { "Staff", "Preset", "Syoyu" }) Directory.CreateDirectory(Path.Combine(share, d));
-        // 画面の imgPath はプログラムフォルダ (Application.StartupPath) の pic\tmp。テストでは xunit の実行フォルダ
-        Directory.CreateDirectory(Path.Combine(picTmp, "tmp"));
         Clean();
     }
 
     public void Dispose()
     {
         Clean();
-        if (shareMade) Directory.Delete(share, true);
-        if (picMade) Directory.Delete(picTmp, true);
     }
 
     void Clean()

@@ -63,8 +63,6 @@ public class MainTests : IDisposable
         return l.SingleOrDefault();
     }
 
-    static object Field(object o, string name) => o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-
     /// <summary>モーダル画面を開く操作はタイマーの外で行う</summary>
     static void Later(Form f, Action a) => f.BeginInvoke(a);
 
@@ -95,7 +93,7 @@ public class MainTests : IDisposable
     /// <summary>入所一覧を開き、利用者で絞り込んだ1行目を選ぶ</summary>
     static Action[] ViewPick() => new Action[] {
         () => { var f = Ui.Find<F03_NyusyoView>(); Ui.Call(f, "Create_ddmSUserLst");
-                Ui.Call(f, "ev_SUserSelect", "T6", ((List<string>)Field(f, "ddmSUserIdLst")).IndexOf(U), ""); Ui.Call(f, "btnSearch_Click", null, EventArgs.Empty); },
+                Ui.Call(f, "ev_SUserSelect", "T6", Ui.Ctl<List<string>>(f, "ddmSUserIdLst").IndexOf(U), ""); Ui.Call(f, "btnSearch_Click", null, EventArgs.Empty); },
         () => { var f = Ui.Find<F03_NyusyoView>(); Later(f, () => Ui.Call(f, "dgvNyusyo_CellClick", null, new DataGridViewCellEventArgs(0, 0))); } };
 
     static void View(MinesPub pb, int mode, params Action[] steps) =>
@@ -108,7 +106,7 @@ public class MainTests : IDisposable
         pb.Ins_m_staff(new m_Staff { staff_id = "T6_S2", staff_name = "T6 職員", staff_name_2 = "", seibetu = "0", power = "0" }, out err);
         pb.DisConnectDB();
         var master = new Dictionary<string, bool>();
-        Action pick(string id) => () => { var f = Ui.Find<F00_Login>(); var l = (List<m_Staff>)Field(f, "staffLst");
+        Action pick(string id) => () => { var f = Ui.Find<F00_Login>(); var l = Ui.Ctl<List<m_Staff>>(f, "staffLst");
                                            Later(f, () => Ui.Call(f, "dgvStaff_CellClick", null, new DataGridViewCellEventArgs(0, l.FindIndex(s => s.staff_id == id)))); };
         Action menu = () => { var m = Ui.Find<F01_Menu>(); master[Ui.Ctl<Label>(m, "lblStaff").Text] = Ui.Ctl<Button>(m, "btnMaster").Visible; m.Close(); };
 
@@ -129,7 +127,7 @@ public class MainTests : IDisposable
                     Ui.Raise(Ui.Find<CmnDropDownMenu>().Controls.Cast<Control>().First(c => c.Text == "T6"), "OnClick", EventArgs.Empty); },
             () => { var f = Ui.Find<F02_NyusyoRegister>(); Ui.Ctl<TextBox>(f, "txbTokki").Text = "T6登録"; Later(f, () => Ui.Click(f, "btnApply")); },
             () => Ui.Answer("はい"),
-            () => { var m = Ui.Find<F01_MotimonoEdit>(); mode = Field(m, "Mode"); m.Close(); });
+            () => { var m = Ui.Find<F01_MotimonoEdit>(); mode = Ui.Ctl<object>(m, "Mode"); m.Close(); });
 
         var n = pb.Get_d_nyusyo(out err, 1, U, "").Single();
         var s = pb.Get_d_nyusyo_sche(out err, 1, U, n.nyusyo_id).Single();
@@ -145,7 +143,7 @@ public class MainTests : IDisposable
         AddStay(N);
         List<string> found = null;
         View(pb, 1, ViewPick()[0],
-            () => found = ((List<dgvNyusyo>)Field(Ui.Find<F03_NyusyoView>(), "DgvNyusyoLst")).Select(x => x.nyusyo_id).ToList(),
+            () => found = Ui.Ctl<List<dgvNyusyo>>(Ui.Find<F03_NyusyoView>(), "DgvNyusyoLst").Select(x => x.nyusyo_id).ToList(),
             ViewPick()[1],
             () => { var e = Ui.Find<F04_NyusyoEdit>(); Ui.Ctl<TextBox>(e, "txbTokki").Text = "T6変更"; Later(e, () => Ui.Click(e, "btnApply")); },
             () => Ui.Answer("はい"));
@@ -170,7 +168,7 @@ public class MainTests : IDisposable
     {
         AddStay(N);
         View(pb, 3, ViewPick().Concat(new Action[] {
-            () => { var m = Ui.Find<F01_MotimonoEdit>(); Assert.Equal(2, Field(m, "Mode")); Later(m, () => Ui.Click(m, "btnTaisyo")); },
+            () => { var m = Ui.Find<F01_MotimonoEdit>(); Assert.Equal(2, Ui.Ctl<object>(m, "Mode")); Later(m, () => Ui.Click(m, "btnTaisyo")); },
             () => Ui.Answer("はい"),
             () => Ui.Find<F01_MotimonoEdit>().Close() }).ToArray());
 
@@ -183,7 +181,7 @@ public class MainTests : IDisposable
         AddStay(N);
         object mode = null, stay = null;
         View(pb, 4, ViewPick().Concat(new Action[] {
-            () => { var m = Ui.Find<F01_MotimonoEdit>(); mode = Field(m, "Mode"); stay = ((dgvNyusyo)Field(m, "NyusyoInf")).nyusyo_id; m.Close(); } }).ToArray());
+            () => { var m = Ui.Find<F01_MotimonoEdit>(); mode = Ui.Ctl<object>(m, "Mode"); stay = Ui.Ctl<dgvNyusyo>(m, "NyusyoInf").nyusyo_id; m.Close(); } }).ToArray());
 
         Assert.Equal(1, mode);
         Assert.Equal(N, stay);
@@ -197,7 +195,7 @@ public class MainTests : IDisposable
         AddStay(N + "2", outDt, "○");
         AddStay(N + "3", "", "");
         List<string> listed = null;
-        View(pb, 6, () => listed = ((List<dgvNyusyo>)Field(Ui.Find<F03_NyusyoView>(), "DgvNyusyoLst")).Where(x => x.user_id == U).Select(x => x.nyusyo_id).ToList());
+        View(pb, 6, () => listed = Ui.Ctl<List<dgvNyusyo>>(Ui.Find<F03_NyusyoView>(), "DgvNyusyoLst").Where(x => x.user_id == U).Select(x => x.nyusyo_id).ToList());
 
         Assert.Equal(new[] { N + "1" }, listed);
     }
@@ -209,7 +207,7 @@ public class MainTests : IDisposable
         File.Copy("pic/Unknown.jpg", Share + Img, true);
         Color menuClr = Color.Empty;
         var steps = new List<Action> {
-            () => { var f = Ui.Find<F00_Login>(); var l = (List<user_OffLine>)Field(f, "userOffLineLst");
+            () => { var f = Ui.Find<F00_Login>(); var l = Ui.Ctl<List<user_OffLine>>(f, "userOffLineLst");
                     Ui.Call(f, "dgvUser_CellClick", null, new DataGridViewCellEventArgs(0, l.FindIndex(u => u.user_id == U))); Later(f, () => Ui.Click(f, "btnDataGet")); },
             () => Ui.Answer("はい") };
         steps.AddRange(WhenBox("OK"));

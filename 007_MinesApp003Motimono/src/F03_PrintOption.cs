@@ -49,6 +49,7 @@ namespace MinesApp003_Motimono
             pInf.Pb = Pb;
             pInf.nyusyo = nyusyoInf;
             pInf.user = Pb.Get_m_user(out Pb.Cmn.ErrTxt1, 1, nyusyoInf.user_id)[0];
+            Pb.DisConnectDB();
             pInf.lstPrint = dMotimonoLst;
             pInf.printDt = DateTime.Now.ToString("yyyy/MM/dd HH:mm");
             pInf.printStaff = Pb.loginStaff.staff_name;

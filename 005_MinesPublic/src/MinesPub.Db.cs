@@ -102,12 +102,12 @@ namespace Mines_Public
         private const string NotDeleted = " AND data_flg = ''";
 
         /// <summary>
-        /// 接続がなければ取引先DBに接続する
+        /// 接続がなければ取引先DBに接続する（オフライン運用中 OffLineFile があればタブレットの自身DB）
         /// </summary>
         private bool Open(out string err)
         {
             err = "";
-            if (!dbOpen && ConnectDB() == -1) err = "DB接続に失敗しました";
+            if (!dbOpen && (System.IO.File.Exists(OffLineFile) ? ConnectDB_Jisin() : ConnectDB()) == -1) err = "DB接続に失敗しました";
             return err == "";
         }
 

@@ -1705,7 +1705,7 @@ namespace MinesApp001_Main
             }
 
             // PCに保存されている持ち物の画像を削除
-            fileList1 = Pb.Cmn.File.GetFiles_FromDirectory(@"C:\" + Pb.svDataPicMoti, out Pb.Cmn.ErrTxt1, "");
+            fileList1 = Pb.Cmn.File.GetDirectorys_FromDirectory(@"C:\" + Pb.svDataPicMoti, out Pb.Cmn.ErrTxt1, "");
             for (int i = 0; fileList1 != null && i < fileList1.Length; i++)
             {
                 Pb.Cmn.File.DirectoryDelete(fileList1[i], out Pb.Cmn.ErrTxt1, true, 5, 0);

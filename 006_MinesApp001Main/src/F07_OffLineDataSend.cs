@@ -1044,7 +1044,7 @@ namespace MinesApp001_Main
                 Pb.Cmn.File.FileDelete(files[i], out Pb.Cmn.ErrTxt1,5,0);
             }
 
-            files = Pb.Cmn.File.GetFiles_FromDirectory("C:\\" + Pb.svDataPicMoti, out Pb.Cmn.ErrTxt1);
+            files = Pb.Cmn.File.GetDirectorys_FromDirectory("C:\\" + Pb.svDataPicMoti, out Pb.Cmn.ErrTxt1);
             for (int i = 0; files != null && i < files.Length; i++)
             {
                 Pb.Cmn.File.DirectoryDelete(files[i], out Pb.Cmn.ErrTxt1, true);

@@ -280,9 +280,11 @@ namespace MinesApp003_Motimono
                 {
                     imgResult = true;
                 }
-                else if (!System.IO.File.Exists(Pb.OffLineFile))
+                else
                 {
-                    string savePath = Pb.XmlDir_Motimono;
+                    // オフライン運用中はタブレットの写し（C:\ + image。F06 が置き、F07 がサーバへ送る）に保存
+                    string loDir = System.IO.File.Exists(Pb.OffLineFile) ? "C:\\" : "";
+                    string savePath = loDir + Pb.XmlDir_Motimono;
                     if (System.IO.Directory.Exists(savePath))
                     {
                         string saveDir = savePath + "\\" + NyusyoInf.user_id + "_" + NyusyoInf.nyusyo_id;
@@ -292,7 +294,7 @@ namespace MinesApp003_Motimono
                         {
                             System.IO.Directory.CreateDirectory(saveDir);
                         }
-                        savePath = dMotiRec.image;
+                        savePath = loDir + dMotiRec.image;
 
                         // 画像の転送
                         Pb.Cmn.File.FileCopy(tempPath, savePath, out Pb.Cmn.ErrTxt1, 5, 0);
@@ -674,9 +676,11 @@ namespace MinesApp003_Motimono
                 {
                     imgResult = true;
                 }
-                else if (!System.IO.File.Exists(Pb.OffLineFile))
+                else
                 {
-                    string savePath = Pb.XmlDir_Motimono;
+                    // オフライン運用中はタブレットの写し（C:\ + image。F06 が置き、F07 がサーバへ送る）に保存
+                    string loDir = System.IO.File.Exists(Pb.OffLineFile) ? "C:\\" : "";
+                    string savePath = loDir + Pb.XmlDir_Motimono;
                     if (System.IO.Directory.Exists(savePath))
                     {
                         string saveDir = savePath + "\\" + NyusyoInf.user_id + "_" + NyusyoInf.nyusyo_id;
@@ -684,7 +688,7 @@ namespace MinesApp003_Motimono
                         {
                             System.IO.Directory.CreateDirectory(saveDir);
                         }
-                        savePath = dMotiRec.image;
+                        savePath = loDir + dMotiRec.image;
 
                         // 画像の転送
                         Pb.Cmn.File.FileCopy(tempPath, savePath, out Pb.Cmn.ErrTxt1, 5, 0);

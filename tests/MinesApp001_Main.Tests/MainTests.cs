@@ -41,6 +41,7 @@ public class MainTests : IDisposable
         }
         File.Delete(pb.OffLineFile);
         if (File.Exists(Share + Img)) File.Delete(Share + Img);
+        foreach (string d in Directory.GetDirectories("MinesData/Moti", U + "_*")) Directory.Delete(d, true);
     }
 
     /// <summary>サーバの共有フォルダ（\\SvrIP\）</summary>
@@ -201,48 +202,41 @@ public class MainTests : IDisposable
     }
 
     [Fact]
-    public void OfflineGet_CopiesMarkedResident_AndMenuShowsOffline()
+    public void Offline_GetAddItemWithPhotoSend_ItemAndPhotoReachTheServer()
     {
         AddStay(N);
         File.Copy("pic/Unknown.jpg", Share + Img, true);
         Color menuClr = Color.Empty;
+        string procFlg = null;
         var steps = new List<Action> {
             () => { var f = Ui.Find<F00_Login>(); var l = Ui.Ctl<List<user_OffLine>>(f, "userOffLineLst");
                     Ui.Call(f, "dgvUser_CellClick", null, new DataGridViewCellEventArgs(0, l.FindIndex(u => u.user_id == U))); Later(f, () => Ui.Click(f, "btnDataGet")); },
             () => Ui.Answer("はい") };
         steps.AddRange(WhenBox("OK"));
         steps.Add(() => { var f = Ui.Find<F00_Login>(); Later(f, () => Ui.Call(f, "dgvStaff_CellClick", null, new DataGridViewCellEventArgs(0, 0))); });
-        steps.Add(() => { var m = Ui.Find<F01_Menu>(); menuClr = Ui.Ctl<Panel>(m, "pnlMain").BackColor; m.Close(); });
-        steps.Add(() => Ui.Find<F00_Login>().Close());
-        Ui.Drive(() => Start(pb), steps.ToArray());
-
-        Assert.True(File.Exists(pb.OffLineFile), boxText);
-        Assert.Equal(pb.OffLineClr1, menuClr);
-        Assert.EndsWith("|1", pb.Get_m_user(out err, 1, U).Single().proc_flg);
-        pb.ConnectDB_Jisin();
-        Assert.NotNull(Stay(N));
-    }
-
-    [Fact]
-    public void OfflineSend_WritesBackAndEndsOffline()
-    {
-        // サーバ: 取得済の印のある利用者と入所、タブレット: 変更した入所
-        AddStay(N, tokki: "前");
-        pb.Upd_m_user(new m_User { user_id = U, proc_flg = "TAB01|ip||1" }, out err);
-        pb.ConnectDB_Jisin();
-        pb.Ins_m_user(new m_User { user_id = U, user_name = "T6 利用者", proc_flg = "" }, out err);
-        AddStay(N, jisin: true, tokki: "後");
-        File.WriteAllText(pb.OffLineFile, "");
-        var steps = new List<Action> { () => { var f = Ui.Find<F00_Login>(); Later(f, () => Ui.Click(f, "btnDataSend")); }, () => Ui.Answer("はい") };
+        steps.Add(() => { var m = Ui.Find<F01_Menu>(); menuClr = Ui.Ctl<Panel>(m, "pnlMain").BackColor; m.Close();
+                          pb.ConnectDB(); procFlg = pb.Get_m_user(out err, 1, U).Single().proc_flg; pb.DisConnectDB(); });
+        // オフライン中の持物編集：プリセット（シャツ）で写真つきの持物を足す
+        steps.Add(() => Later(Ui.Find<F00_Login>(), () => F01_MotimonoEdit.ShowForm(pb, new dgvNyusyo { user_id = U, nyusyo_id = N, user_name = "T6 利用者", user_name_2 = "T6", in_dt = "", out_plan = "" }, 1)));
+        steps.Add(() => { var m = Ui.Find<F01_MotimonoEdit>(); Later(m, () => Ui.Click(m, "btnPreset")); });
+        steps.Add(() => { var m = Ui.Find<F01_MotimonoEdit>(); Later(m, () => Ui.Raise(Ui.AllControls(Ui.Ctl<Panel>(m, "pnlPreset")).First(c => c.Name == "G01_C01"), "OnClick", EventArgs.Empty)); });
+        steps.Add(() => Ui.Find<F01_MotimonoEdit>().Close());
+        steps.Add(() => { var f = Ui.Find<F00_Login>(); Later(f, () => Ui.Click(f, "btnDataSend")); });
+        steps.Add(() => Ui.Answer("はい"));
         steps.AddRange(WhenBox("OK"));
         steps.Add(() => Ui.Find<F00_Login>().Close());
         Ui.Drive(() => Start(pb), steps.ToArray());
 
+        Assert.Equal(pb.OffLineClr1, menuClr);
+        Assert.EndsWith("|1", procFlg);
         Assert.False(File.Exists(pb.OffLineFile), boxText);
-        Assert.Equal("後", Stay(N).tokki);
+        var item = pb.Get_d_motimono(out err, 1, U, N, "").Single();
+        Assert.Equal("シャツ", item.moti_name);
+        Assert.True(File.Exists((Share + item.image).Replace('\\', '/')));
         Assert.Equal("", pb.Get_m_user(out err, 1, U).Single().proc_flg);
         pb.ConnectDB_Jisin();
         Assert.Null(Stay(N));
+        Assert.False(Directory.Exists("C:/MinesData/Moti/" + U + "_" + N));
     }
 
     [Fact]

@@ -108,6 +108,29 @@ public class DbTests : IDisposable
     }
 
     [Fact]
+    public void Accessors_ReadTheTabletsDb_WhileTheOffLineFileExists()
+    {
+        pb.ConnectDB_Jisin();
+        pb.Ins_m_color(new m_color { color_id = "T5_TAB" }, out err);
+        pb.DisConnectDB();
+        try
+        {
+            System.IO.File.WriteAllText(pb.OffLineFile, "");
+            var offLine = pb.Get_m_color(out err, 1, "T5_TAB");
+            pb.DisConnectDB();
+            System.IO.File.Delete(pb.OffLineFile);
+            Assert.Single(offLine);
+            Assert.Empty(pb.Get_m_color(out err, 1, "T5_TAB"));
+        }
+        finally
+        {
+            System.IO.File.Delete(pb.OffLineFile);
+            pb.ConnectDB_Jisin();
+            pb.DbCon.DB_Ins_and_Upd("DELETE FROM m_color WHERE color_id = 'T5_TAB'", ref err);
+        }
+    }
+
+    [Fact]
     public void Rollback_UndoesAnInsMadeInTheTransaction()
     {
         Begin();

@@ -221,29 +221,29 @@ namespace MinesApp003_Motimono
             this.lblOutDt.Font = new Font("MS UI Gothic", 14.25F, FontStyle.Bold);
             this.lblOutDt.Location = new Point(326, 65);
             this.lblOutDt.Name = "lblOutDt";
-            this.lblOutDt.Size = new Size(202, 19);
+            this.lblOutDt.Size = new Size(202, 20);
             // label24
             this.label24.Font = new Font("MS UI Gothic", 14.25F, FontStyle.Bold);
             this.label24.Location = new Point(250, 65);
             this.label24.Name = "label24";
-            this.label24.Size = new Size(80, 19);
+            this.label24.Size = new Size(80, 20);
             this.label24.Text = "退所日";
             // label22
             this.label22.Font = new Font("MS UI Gothic", 14.25F, FontStyle.Bold);
             this.label22.Location = new Point(250, 45);
             this.label22.Name = "label22";
-            this.label22.Size = new Size(80, 19);
+            this.label22.Size = new Size(80, 20);
             this.label22.Text = "入所日";
             // lblInDt
             this.lblInDt.Font = new Font("MS UI Gothic", 14.25F, FontStyle.Bold);
-            this.lblInDt.Location = new Point(326, 46);
+            this.lblInDt.Location = new Point(326, 45);
             this.lblInDt.Name = "lblInDt";
-            this.lblInDt.Size = new Size(202, 19);
+            this.lblInDt.Size = new Size(202, 20);
             // lblUser
             this.lblUser.Font = new Font("MS UI Gothic", 15.75F, FontStyle.Bold);
             this.lblUser.Location = new Point(66, 53);
             this.lblUser.Name = "lblUser";
-            this.lblUser.Size = new Size(164, 21);
+            this.lblUser.Size = new Size(164, 22);
             // picUser
             this.picUser.Location = new Point(8, 43);
             this.picUser.Name = "picUser";
@@ -552,7 +552,7 @@ namespace MinesApp003_Motimono
             this.lblMotiRowMin.Font = new Font("MS UI Gothic", 14.25F, FontStyle.Bold);
             this.lblMotiRowMin.Location = new Point(22, 10);
             this.lblMotiRowMin.Name = "lblMotiRowMin";
-            this.lblMotiRowMin.Size = new Size(28, 19);
+            this.lblMotiRowMin.Size = new Size(28, 20);
             this.lblMotiRowMin.Text = "1";
             this.lblMotiRowMin.TextAlign = ContentAlignment.MiddleCenter;
             // label77
@@ -565,21 +565,21 @@ namespace MinesApp003_Motimono
             this.lblMotiRowMax.Font = new Font("MS UI Gothic", 14.25F, FontStyle.Bold);
             this.lblMotiRowMax.Location = new Point(68, 10);
             this.lblMotiRowMax.Name = "lblMotiRowMax";
-            this.lblMotiRowMax.Size = new Size(28, 19);
+            this.lblMotiRowMax.Size = new Size(28, 20);
             this.lblMotiRowMax.Text = "1";
             this.lblMotiRowMax.TextAlign = ContentAlignment.MiddleCenter;
             // lblMotiCnt
             this.lblMotiCnt.Font = new Font("MS UI Gothic", 14.25F, FontStyle.Bold);
             this.lblMotiCnt.Location = new Point(2, 18);
             this.lblMotiCnt.Name = "lblMotiCnt";
-            this.lblMotiCnt.Size = new Size(60, 19);
+            this.lblMotiCnt.Size = new Size(60, 20);
             this.lblMotiCnt.Text = "0";
             this.lblMotiCnt.TextAlign = ContentAlignment.MiddleCenter;
             // lblMotiZan
             this.lblMotiZan.Font = new Font("MS UI Gothic", 14.25F, FontStyle.Bold);
             this.lblMotiZan.Location = new Point(2, 18);
             this.lblMotiZan.Name = "lblMotiZan";
-            this.lblMotiZan.Size = new Size(60, 19);
+            this.lblMotiZan.Size = new Size(60, 20);
             this.lblMotiZan.Text = "0";
             this.lblMotiZan.TextAlign = ContentAlignment.MiddleCenter;
             // pnlPreset
@@ -664,7 +664,7 @@ namespace MinesApp003_Motimono
             this.lblMotiRowAll.Font = new Font("MS UI Gothic", 14.25F, FontStyle.Bold);
             this.lblMotiRowAll.Location = new Point(104, 10);
             this.lblMotiRowAll.Name = "lblMotiRowAll";
-            this.lblMotiRowAll.Size = new Size(24, 19);
+            this.lblMotiRowAll.Size = new Size(24, 20);
             this.lblMotiRowAll.Text = "1";
             this.lblMotiRowAll.TextAlign = ContentAlignment.MiddleCenter;
             // NoSelect

@@ -1338,7 +1338,7 @@ namespace Mines_Public
                     {
                         // The image is opened here only to check that it can be read, and it is
                         // disposed right after. The document links to the file through GraphicURL.
-                        Bitmap cImg = new Bitmap(imgpath);
+                        Bitmap cImg = new Bitmap(imgpath.Replace('\\', '/'));     // GDI+ (Mono) は \ を区切りと見ない
 
                         if (cImg == null)
                         {

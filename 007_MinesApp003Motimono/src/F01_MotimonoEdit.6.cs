@@ -699,6 +699,24 @@ namespace MinesApp003_Motimono
                             Pb.Error_Entry("", Pb.Cmn.ErrTxt1);
                             CmnProc.CmnMsgBox.Show("持物の登録に失敗しました。\r\n画像の転送に失敗しました。", 2, "");
                         }
+                        else
+                        {
+                            // サムネイル（一覧のタイルが先に読む）も追加時と同じく作り直す
+                            try
+                            {
+                                Pb.BmpCaptureLoad(tempPath);
+                                Bitmap tmb = new Bitmap(Pb.bmpCapture, 128, 96);
+                                tmb.Save((Pb.Cmn.File.GetNoExtension_FromFile(savePath, out Pb.Cmn.ErrTxt1) + "_tmb.jpg").Replace('\\', '/'));
+                                tmb.Dispose();
+                            }
+                            catch (Exception)
+                            {
+                                imgResult = false;
+                                Pb._method = "Motimono_Edit_Apply_TMBSAVE";
+                                Pb.Error_Entry("", Pb.Cmn.ErrTxt1);
+                                CmnProc.CmnMsgBox.Show("持物の登録に失敗しました。\r\n画像の転送に失敗しました。", 2, "");
+                            }
+                        }
                     }
                     else
                     {

@@ -107,22 +107,25 @@ public class MotimonoEditTests : IDisposable
         Assert.True(File.Exists(F(m.image).Replace(".jpg", "_tmb.jpg")));
     }
 
+    /// <summary>ファイルボタンで写真を選ぶ</summary>
+    static Action[] PickFile(string photo) => new[] {
+        Later(() => Ui.Call(Fm, "btnImgLoadFile_Click", null, EventArgs.Empty)),
+        Wait(1),    // ファイル画面のサムネイル作成（UI スレッドへの Invoke）が終わるのを待つ
+        () =>
+        {
+            var d = Ui.Forms().Last();
+            Ui.AllControls(d).OfType<ComboBox>().First(c => c.Text == "").Text = photo;
+            Ui.Answer("Open");
+        } };
+
     [Fact]
     public void AddWithPhotoFromFile_StoresThatPhoto()
     {
         string photo = Path.GetFullPath(@"MinesData/Moti/" + U + "_src/photo.jpg");
         Jpg(photo, Color.Red);
-        Show(1, Later(() => Ui.Click(Fm, "ddmMotiCtgr")), Later(() => Preset("T8G", "T8C")),
-            Later(() => Ui.Call(Fm, "btnImgLoadFile_Click", null, EventArgs.Empty)),
-            Wait(1),    // ファイル画面のサムネイル作成（UI スレッドへの Invoke）が終わるのを待つ
-            () =>
-            {
-                var d = Ui.Forms().Last();
-                Ui.AllControls(d).OfType<ComboBox>().First(c => c.Text == "").Text = photo;
-                Ui.Answer("Open");
-            },
+        Show(1, new[] { Later(() => Ui.Click(Fm, "ddmMotiCtgr")), Later(() => Preset("T8G", "T8C")) }.Concat(PickFile(photo)).Concat(new Action[] {
             () => Assert.NotNull(C<PictureBox>("picMoti").Image),
-            Later(() => Ui.Click(Fm, "btnApply")));
+            Later(() => Ui.Click(Fm, "btnApply")) }).ToArray());
 
         var m = Items().Single();
         Assert.Equal("T8シャツ", m.moti_name);
@@ -131,14 +134,19 @@ public class MotimonoEditTests : IDisposable
     }
 
     [Fact]
-    public void Edit_SavesTheChangedMemo()
+    public void Edit_SavesTheChangedMemoAndNewPhoto_RemakesTheThumbnail()
     {
-        AddItems(1);
-        Show(1, () => C<RadioButton>("rdbEditMode").Checked = true,
+        var m = AddItems(1).Single();
+        string tmb = F(m.image).Replace(".jpg", "_tmb.jpg"), photo = Path.GetFullPath(@"MinesData/Moti/" + U + "_src/photo.jpg");
+        Jpg(tmb, Color.Green);
+        Jpg(photo, Color.Red);
+        Show(1, new Action[] { () => C<RadioButton>("rdbEditMode").Checked = true }.Concat(PickFile(photo)).Concat(new Action[] {
             () => C<TextBox>("txbTokki").Text = "T8メモ",
-            Later(() => Ui.Click(Fm, "btnApply")), () => Ui.Answer("はい"));
+            Later(() => Ui.Click(Fm, "btnApply")), () => Ui.Answer("はい") }).ToArray());
 
         Assert.Equal("T8メモ", Items().Single().tokki);
+        Assert.Equal(File.ReadAllBytes(photo), File.ReadAllBytes(F(m.image)));
+        using (var b = new Bitmap(tmb)) Assert.True(b.GetPixel(64, 48).R > 200 && b.GetPixel(64, 48).G < 60, b.GetPixel(64, 48).ToString());
     }
 
     [Fact]
@@ -239,15 +247,20 @@ public class MotimonoEditTests : IDisposable
     }
 
     [Fact]
-    public void CameraStandIn_PhotoArrivesAsNewItem()
+    public void Camera_AddsAnItemOnlyWhenAPhotoIsTaken()
     {
         File.Delete(@"cam/Mines_Cam_End.txt");
-        Show(0, () =>
-        {
-            var t = DateTime.Now;
-            while (Items().Count == 0 && (DateTime.Now - t).TotalSeconds < 30) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
-        });
+        Array.ForEach(Directory.Exists("cam/image") ? Directory.GetFiles("cam/image") : new string[0], File.Delete);
+        int before = -1;
+        Show(0, Wait(3), () => before = Items().Count,
+            () => Jpg(@"cam/image/" + DateTime.Now.ToString("yyyyMMddHHmmssfff") + ".jpg", Color.White),    // 撮影（カメラが写真を置く）
+            () =>
+            {
+                var t = DateTime.Now;
+                while (Items().Count == 0 && (DateTime.Now - t).TotalSeconds < 30) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
+            });
 
+        Assert.Equal(0, before);
         var m = Items().Single();
         Assert.True(File.Exists(F(m.image)));
         Assert.True(File.Exists(@"cam/Mines_Cam_End.txt"));

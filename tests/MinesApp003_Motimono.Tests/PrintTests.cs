@@ -54,10 +54,12 @@ public class PrintTests
     public void OpenOffice_List30Items_TwoPagesEachNameInItsCell()
     {
         var lst = Items(30);
+        lst[0].image = @".\MinesData\Preset\G01_C01.jpg";
         string txt = Print(Pb(1), lst, 0, "btnPrint1");
 
         Assert.Contains("Format.ods Pages=1-2", txt);
         Assert.Contains("R59 C23: 2 ／ 2", txt);
+        Assert.Contains(@"file:///.\MinesData\Preset\G01_C01.jpg", txt);    // 持物の写真（読めない時だけ pic\none.jpg）
         // 1ページ目は18行目から2行おきに20件、2ページ目は58行下の66行目から
         for (int i = 0; i < 30; i++)
         {

@@ -349,7 +349,8 @@ namespace Mines_Public
             => Get<d_nyusyo>("d_nyusyo", out err, mode, new[] { user_id, nyusyo_id }, " AND out_dt = ''");
 
         /// <summary>
-        /// 入所一覧の検索（利用者・入所工程表と結合）。日付は "yyyy/MM/dd" 以降～翌日より前で絞る。持物残ありは呼び出し元で絞る
+        /// 入所一覧の検索（利用者・入所工程表と結合）。日付は "yyyy/MM/dd" 以降～翌日より前で絞る。持物残ありは呼び出し元で絞る。
+        /// bmp は利用者の写真（無ければ不明画像。F03_NyusyoView が閉じる時に破棄する）
         /// </summary>
         public List<dgvNyusyo> Get_d_nyusyo_Search(search_nyusyo s, out string err, int mode)
         {
@@ -375,11 +376,13 @@ namespace Mines_Public
             F(!string.IsNullOrEmpty(s.OutChkStaff), "n.out_chk_staff =", s.OutChkStaff);
             F(s.TaisyoToday, "s.out_plan >=", DateTime.Today);
             F(s.TaisyoToday, "s.out_plan <", DateTime.Today.AddDays(2));
-            return ToList<dgvNyusyo>(Query("SELECT n.user_id, n.nyusyo_id, n.in_dt, u.image, u.user_name, u.user_name_2, u.kaisu,"
+            var lst = ToList<dgvNyusyo>(Query("SELECT n.user_id, n.nyusyo_id, n.in_dt, u.image, u.user_name, u.user_name_2, u.kaisu,"
                 + " IFNULL(s.out_plan, '') AS out_plan, n.out_dt, n.in_chk_staff, n.out_chk_staff, n.tokki, n.sougei"
                 + " FROM d_nyusyo n JOIN m_user u ON u.user_id = n.user_id"
                 + " LEFT JOIN d_nyusyo_sche s ON s.user_id = n.user_id AND s.nyusyo_id = n.nyusyo_id"
                 + " WHERE 1=1" + w + " ORDER BY n.user_id, n.nyusyo_id", out err, p));
+            lst?.ForEach(x => { Load_Image(x.image, 0, 120, 90); x.bmp = (System.Drawing.Bitmap)bmpCapture.Clone(); Dispose_Image(); });
+            return lst;
         }
 
         // 入所工程表・事前入所

@@ -174,12 +174,15 @@ public class MotimonoEditTests : IDisposable
     }
 
     [Fact]
-    public void Discharge_SetsTheStaysOutDate()
+    public void Discharge_SetsTheStaysOutDate_FoundByTheOutDateSearch()
     {
         Show(2, () => Assert.True(C<Button>("btnTaisyo").Visible), Later(() => Ui.Click(Fm, "btnTaisyo")), () => Ui.Answer("はい"));
 
         var d = pb.Get_d_nyusyo(out string err, 1, U, N).Single();
-        Assert.NotEqual("", d.out_dt);
+        Assert.Matches(@"^\d{4}/\d{2}/\d{2} \d{2}:\d{2}:\d{2}$", d.out_dt);
+        var found = pb.Get_d_nyusyo_Search(new search_nyusyo { Taisyo = true, User = U, chbOutDt1 = true, OutDt1 = DateTime.Today, chbOutDt2 = true, OutDt2 = DateTime.Today }, out err, 0);
+        pb.DisConnectDB();
+        Assert.Equal(new[] { N }, found.Select(x => x.nyusyo_id));
     }
 
     [Fact]

@@ -32,6 +32,7 @@ public class DbTests : IDisposable
         Assert.Equal("127.0.0.1", pb.setSys.SvrIP);
         Assert.Equal("S0001", pb.loginStaff.staff_id);
         Assert.Equal(0, pb.ConnectDB_Jisin());
+        pb.DisConnectDB();      // 自身DBはデータ送信で空になる。初期データはサーバで見る
         Assert.Equal("その他", pb.Get_m_keep_syozai(out err, 1, "another").Single().syozai_name);
         Assert.Equal(new[] { "nengappi", "jihun" }, pb.Get_m_kaigokiroku_item(out err, 1, "").Take(2).Select(x => x.kaigokiroku_item_id));
     }
@@ -94,6 +95,25 @@ public class DbTests : IDisposable
         var row = pb.Get_d_nyusyo_Search(new search_nyusyo { NyusyoTyu = true, User = "T5_U" }, out err, 1).Single();
         Assert.Equal((2, "試験", ""), (row.kaisu, row.user_name, err));
         Assert.Equal(new[] { "N2" }, pb.Get_d_nyusyo_nyusyotyu(out err, 0, "T5_U", "").Select(x => x.nyusyo_id));
+    }
+
+    [Fact]
+    public void NyusyoSearch_BmpIsTheResidentsPhotoOrTheUnknownImage()
+    {
+        Begin();
+        using (var b = new System.Drawing.Bitmap(64, 48))
+        {
+            using (var g = System.Drawing.Graphics.FromImage(b)) g.Clear(System.Drawing.Color.Red);
+            b.Save("MinesData/User/T5_U1.jpg");
+        }
+        pb.Ins_m_user(new m_User { user_id = "T5_U1", image = @".\MinesData\User\T5_U1.jpg" }, out err);
+        pb.Ins_m_user(new m_User { user_id = "T5_U2", image = "" }, out err);
+        foreach (string u in new[] { "T5_U1", "T5_U2" }) pb.Ins_d_nyusyo(new d_nyusyo { user_id = u, nyusyo_id = "N1", in_dt = "2024/01/10 09:00:00", out_dt = "" }, out err);
+        System.Drawing.Color Mid(string u) => ((System.Drawing.Bitmap)pb.Get_d_nyusyo_Search(new search_nyusyo { NyusyoTyu = true, User = u }, out err, 1).Single().bmp).GetPixel(60, 45);
+
+        Assert.True(Mid("T5_U1").R > 200 && Mid("T5_U1").G < 60);
+        Assert.Equal(new System.Drawing.Bitmap(pb.bmpUnknown, 120, 90).GetPixel(60, 45), Mid("T5_U2"));
+        System.IO.File.Delete("MinesData/User/T5_U1.jpg");
     }
 
     [Fact]

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -24,7 +23,7 @@ public class MotimonoEditTests : IDisposable
         Dispose();
         pb.Ins_m_user(new m_User { user_id = U, user_name = "T8 太郎", user_name_2 = "T8" }, out string err);
         pb.Ins_d_nyusyo(new d_nyusyo { user_id = U, nyusyo_id = N, in_dt = ny.in_dt, out_dt = "" }, out err);
-        Jpg(@".\MinesData\Preset\T8C.jpg", Color.Blue);
+        TestPb.Jpg(@".\MinesData\Preset\T8C.jpg", Color.Blue);
         pb.Ins_m_moti_grp(new m_Moti_Grp { moti_grp_id = "T8G", moti_grp_no = 99, moti_grp_name = "T8グループ", kityohin = "" }, out err);
         pb.Ins_m_moti_ctgr(new m_Moti_Ctgr { moti_grp_id = "T8G", moti_ctgr_id = "T8C", moti_ctgr_no = 1, moti_ctgr_name = "T8シャツ", auto_keep_flg = "", keep_syozai_id = "", image = @".\MinesData\Preset\T8C.jpg" }, out err);
         pb.DisConnectDB();
@@ -44,12 +43,6 @@ public class MotimonoEditTests : IDisposable
         File.Delete(@"MinesData/Preset/T8C.jpg");
     }
 
-    static void Jpg(string path, Color c)
-    {
-        Directory.CreateDirectory(Path.GetDirectoryName(path.Replace('\\', '/')));
-        using (var b = new Bitmap(64, 48)) { using (var g = Graphics.FromImage(b)) g.Clear(c); b.Save(path.Replace('\\', '/'), ImageFormat.Jpeg); }
-    }
-
     static string F(string p) => p.Replace('\\', '/');
 
     /// <summary>入所 nyusyo に持物を n 件（写真つき）</summary>
@@ -64,7 +57,7 @@ public class MotimonoEditTests : IDisposable
                 moti_list_kubun_id = "", add_dt = "2024/05/01 10:00:00", upd_dt = "", proc_flg = "", data_flg = "" };
             pb.Ins_d_motimono(m, out string err);
             Assert.Equal("", err);
-            Jpg(m.image, Color.Green);
+            TestPb.Jpg(m.image, Color.Green);
         }
         pb.DisConnectDB();
         return Items(nyusyo);
@@ -122,7 +115,7 @@ public class MotimonoEditTests : IDisposable
     public void AddWithPhotoFromFile_StoresThatPhoto()
     {
         string photo = Path.GetFullPath(@"MinesData/Moti/" + U + "_src/photo.jpg");
-        Jpg(photo, Color.Red);
+        TestPb.Jpg(photo, Color.Red);
         Show(1, new[] { Later(() => Ui.Click(Fm, "ddmMotiCtgr")), Later(() => Preset("T8G", "T8C")) }.Concat(PickFile(photo)).Concat(new Action[] {
             () => Assert.NotNull(C<PictureBox>("picMoti").Image),
             Later(() => Ui.Click(Fm, "btnApply")) }).ToArray());
@@ -138,8 +131,8 @@ public class MotimonoEditTests : IDisposable
     {
         var m = AddItems(1).Single();
         string tmb = F(m.image).Replace(".jpg", "_tmb.jpg"), photo = Path.GetFullPath(@"MinesData/Moti/" + U + "_src/photo.jpg");
-        Jpg(tmb, Color.Green);
-        Jpg(photo, Color.Red);
+        TestPb.Jpg(tmb, Color.Green);
+        TestPb.Jpg(photo, Color.Red);
         Show(1, new Action[] { () => C<RadioButton>("rdbEditMode").Checked = true }.Concat(PickFile(photo)).Concat(new Action[] {
             () => C<TextBox>("txbTokki").Text = "T8メモ",
             Later(() => Ui.Click(Fm, "btnApply")), () => Ui.Answer("はい") }).ToArray());
@@ -256,7 +249,7 @@ public class MotimonoEditTests : IDisposable
         Array.ForEach(Directory.Exists("cam/image") ? Directory.GetFiles("cam/image") : new string[0], File.Delete);
         int before = -1;
         Show(0, Wait(3), () => before = Items().Count,
-            () => Jpg(@"cam/image/" + DateTime.Now.ToString("yyyyMMddHHmmssfff") + ".jpg", Color.White),    // 撮影（カメラが写真を置く）
+            () => TestPb.Jpg(@"cam/image/" + DateTime.Now.ToString("yyyyMMddHHmmssfff") + ".jpg", Color.White),    // 撮影（カメラが写真を置く）
             () =>
             {
                 var t = DateTime.Now;

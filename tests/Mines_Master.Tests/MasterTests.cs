@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -70,7 +69,7 @@ public class MasterTests : IDisposable
     static string Photo()
     {
         string p = Path.Combine(Path.GetTempPath(), "TM_photo.jpg");
-        using (var b = new Bitmap(64, 48)) { using (var g = Graphics.FromImage(b)) g.Clear(Color.Red); b.Save(p, ImageFormat.Jpeg); }
+        TestPb.Jpg(p, Color.Red);
         return p;
     }
 

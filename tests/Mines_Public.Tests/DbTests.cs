@@ -101,11 +101,7 @@ public class DbTests : IDisposable
     public void NyusyoSearch_BmpIsTheResidentsPhotoOrTheUnknownImage()
     {
         Begin();
-        using (var b = new System.Drawing.Bitmap(64, 48))
-        {
-            using (var g = System.Drawing.Graphics.FromImage(b)) g.Clear(System.Drawing.Color.Red);
-            b.Save("MinesData/User/T5_U1.jpg");
-        }
+        TestPb.Jpg("MinesData/User/T5_U1.jpg", System.Drawing.Color.Red);
         pb.Ins_m_user(new m_User { user_id = "T5_U1", image = @".\MinesData\User\T5_U1.jpg" }, out err);
         pb.Ins_m_user(new m_User { user_id = "T5_U2", image = "" }, out err);
         foreach (string u in new[] { "T5_U1", "T5_U2" }) pb.Ins_d_nyusyo(new d_nyusyo { user_id = u, nyusyo_id = "N1", in_dt = "2024/01/10 09:00:00", out_dt = "" }, out err);

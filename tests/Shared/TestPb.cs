@@ -1,4 +1,6 @@
 using System;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using Mines_Public;
 
@@ -18,5 +20,12 @@ public static class TestPb
         pb.DisConnectDB();
         if (pb.loginStaff == null) throw new Exception("power \"1\" の職員がいません " + err);
         return pb;
+    }
+
+    /// <summary>一色の写真（JPEG）を path に置く（\ 区切りのパスも可）</summary>
+    public static void Jpg(string path, Color c)
+    {
+        Directory.CreateDirectory(Path.GetDirectoryName(path.Replace('\\', '/')));
+        using (var b = new Bitmap(64, 48)) { using (var g = Graphics.FromImage(b)) g.Clear(c); b.Save(path.Replace('\\', '/'), ImageFormat.Jpeg); }
     }
 }

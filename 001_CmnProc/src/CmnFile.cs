@@ -741,6 +741,10 @@ namespace CmnProc
 
             // The path built above is passed as is. Nodes are matched by depth here and by name in
             // the loop below.
+            if (string.IsNullOrEmpty(elementXpath))
+            {
+                return retVal;
+            }
             XmlNodeList rnodes = xdoc.SelectNodes((@elementXpath == null)? string.Empty: elementXpath);
             /* ノードがヒットしなかった場合何もしない */
             foreach (XmlNode node in rnodes)
@@ -831,7 +835,16 @@ namespace CmnProc
             }
 
             /* XMLファイルのストリーム宣言 */
-            FileStream sr = new FileStream(filePath, FileMode.Open);
+            FileStream sr;
+            try
+            {
+                sr = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+            }
+            catch (Exception ex)
+            {
+                ErrTxt = ex.ToString();
+                return null;
+            }
             /* XML読込初期化 */
             object retVal = new object();
             /* XML読込 */

@@ -959,8 +959,8 @@ namespace CommonProcess
         /// </summary>
         public void ShowErrorMessage()
         {
-            // Any failure during building or showing is swallowed. In that case the clear below is
-            // skipped, so the queued entries stay in the list for the next call.
+            // Any failure during building or showing is swallowed. In that case the catch still
+            // clears the list, so a bad entry does not stay queued for the next call.
             try
             {
                 // With nothing queued, no message box appears and nothing changes.
@@ -1021,7 +1021,7 @@ namespace CommonProcess
             }
             catch (Exception)
             {
-
+                this.ErrorList.Clear();
             }
         }
 

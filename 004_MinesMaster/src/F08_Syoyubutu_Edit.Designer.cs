@@ -1904,6 +1904,7 @@ namespace Mines_Master
                         cnt++;
                         if (cnt >= 100)
                         {
+                            ret = -1;
                             break;
                         }
                     }

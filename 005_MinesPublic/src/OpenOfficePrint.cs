@@ -1168,6 +1168,10 @@ namespace Mines_Public
                     {
                         DataInCell(16, 3, s);
                     }
+                    else
+                    {
+                        DataInCell(16, 3, "");
+                    }
 
                     s = pInf.lstPrint[siteiLst[i]].tokki;
 

@@ -283,6 +283,11 @@ namespace MinesApp001_Main
                 Pb._method = "NyusyoView_Get_m_user";
                 Pb.Error_Entry("", "利用者取得に失敗");
                 CmnMsgBox.Show("利用者リストの取得に失敗しました。", 2, "");
+                if (ddmSUserLst == null)
+                {
+                    ddmSUserLst = new List<string>();
+                    ddmSUserIdLst = new List<string>();
+                }
                 return;
             }
             //DB切断
@@ -700,6 +705,8 @@ namespace MinesApp001_Main
         {
             ddmSGyou.Text = Val1;
             ddmSGyouIdx = selIdx;
+            ddmSUser.Text = "";
+            ddmSUserIdx = -1;
 
             // Picking a kana row at once opens the user dropdown, rebuilt for that row.
             ddmSUser_Click(null, EventArgs.Empty);
@@ -718,8 +725,8 @@ namespace MinesApp001_Main
             int y = Location.Y - ddm.PointToClient(Location).Y + ddm.Height;
 
             // The list may have shrunk after another kana row was picked. A stale index past its
-            // end is reset to -1.
-            if (ddmSUserIdx > ddmSUserLst.Count - 1) ddmSUserIdx = -1;
+            // end is reset to -1 and the name is cleared.
+            if (ddmSUserIdx > ddmSUserLst.Count - 1) { ddmSUserIdx = -1; ddm.Text = ""; }
 
             CmnDropDownMenu ddmUser = new CmnDropDownMenu(ddm, ddmSUserLst, ddm.Width, x, y, ref ddmSUserIdx, "", true, 0, "", true);
             ddmUser._Select += new CmnDropDownMenu.Selecter(ev_SUserSelect);

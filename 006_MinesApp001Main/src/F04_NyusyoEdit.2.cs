@@ -234,6 +234,13 @@ namespace MinesApp001_Main
         {
             DialogResult DR;
 
+            // Load ended early when a record was missing, so there is nothing to save.
+            if (this.dNyusyo == null || this.dNyushoSche == null)
+            {
+                this.Close();
+                return;
+            }
+
             DR = CmnProc.CmnMsgBox.Show("保存しますか？", 0);
             // Only an explicit No cancels. Any other result from the message box goes on to save.
             if (DR == DialogResult.No)
@@ -267,15 +274,15 @@ namespace MinesApp001_Main
 
             Pb.Upd_d_nyusyo(ins, out Pb.Cmn.ErrTxt1, false);
 
-            // A failed stay update is logged and shown. Save still goes on to the schedule update
-            // and then closes the form.
+            // A failed stay update is logged and shown. Save then stops and the form stays open
+            // with the edits.
             if (Pb.Cmn.ErrTxt1 != "")
             {
                 Pb._method = "NyusyoEdit_Apply_DBUPD_d_nyusyo";
                 Pb.Error_Entry("", Pb.Cmn.ErrTxt1);
 
                 CmnProc.CmnMsgBox.Show("入所データの更新に失敗しました。\r\nデータベース登録に失敗しました。", 2);
-
+                return;
             }
 
             //-----入所情報予定を更新する-----

@@ -485,6 +485,22 @@ namespace MinesApp001_Main
             //持ち物マスターの最新化
             for (int i = 0; i < local_d_nyusyoLst.Count; i++)
             {
+                // Belongings of users in noSendUserLst are neither deleted nor re-inserted on the
+                // server.
+                bool flg = true;
+                for (int j = 0; j < noSendUserLst.Count; j++)
+                {
+                    if (local_d_nyusyoLst[i].user_id == noSendUserLst[j].user_id)
+                    {
+                        flg = false;
+                        break;
+                    }
+                }
+                if (flg == false)
+                {
+                    continue;
+                }
+
                 // The server's belongings for an admission are deleted once, before its inserts,
                 // so several belongings under the same user_id and nyusyo_id all survive. In a
                 // "3-3-n" failure code, n indexes local_d_motimonoLst, not the admissions list.
@@ -940,7 +956,14 @@ namespace MinesApp001_Main
         private void bgwDataSend_RunWorkerCompleted(object sender,
             RunWorkerCompletedEventArgs e)
         {
-            // The outcome depends on comp and err only; e.Error and e.Cancelled are not read. comp
+            // An exception thrown by the worker is treated as an error with its message in err.
+            if (e.Error != null)
+            {
+                comp = false;
+                err = e.Error.Message;
+            }
+
+            // The outcome then depends on comp and err only; e.Cancelled is not read. comp
             // true: commit, clear local data, RetVal 1. err non-empty: roll back, show the error,
             // RetVal -1. Otherwise it is a cancel: roll back, RetVal 0.
             if (comp == true)

@@ -974,6 +974,11 @@ namespace MinesApp003_Motimono
             mUser = mUserLst_A[0];
 
             dNyusyoLst = Pb.Get_d_nyusyo(out Pb.Cmn.ErrTxt1, 1, NyusyoInf.user_id, NyusyoInf.nyusyo_id);
+            if (dNyusyoLst == null || dNyusyoLst.Count == 0)
+            {
+                CmnMsgBox.Show("入所データ取得に失敗しました。", 2, "");
+                return;
+            }
             dNyusyo = dNyusyoLst[0];
 
             lblUser.Text = mUser.user_name_2;

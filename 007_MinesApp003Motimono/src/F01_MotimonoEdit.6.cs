@@ -570,9 +570,18 @@ namespace MinesApp003_Motimono
 
             dMotiRec.user_id = NyusyoInf.user_id;
             dMotiRec.nyusyo_id = NyusyoInf.nyusyo_id;
-            // Editing always targets the item in _MotiId; the list kubun is not set here and ends
-            // up blank in both the record and the in-memory lists.
+            // Editing always targets the item in _MotiId; the list kubun is carried over from the
+            // item's current record.
             dMotiRec.moti_id = _MotiId;
+            dMotiRec.moti_list_kubun_id = "";
+            for (int idx = 0; idx < dMotimonoLst.Count; idx++)
+            {
+                if (dMotimonoLst[idx].moti_id == _MotiId)
+                {
+                    dMotiRec.moti_list_kubun_id = dMotimonoLst[idx].moti_list_kubun_id;
+                    break;
+                }
+            }
             dMotiRec.moti_grp_id = _MotiGrpId;
             dMotiRec.moti_ctgr_id = _MotiCtgrId;
             dMotiRec.moti_no = 0;

@@ -71,6 +71,7 @@ namespace MinesApp003_Motimono
             );
 
             CmnMsgBox.Show("持物の削除に失敗しました。", CmnMsgBox.CmnMsgBoxBtn.OK, "");
+            return;
         }
 
         // 選択持物の画面への表示位置

@@ -343,14 +343,14 @@ namespace MinesApp003_Motimono
 						} while (i<100);
 
 
-						// ret is set only to 0 or 1, so the failure branch below, which tests for
-						// a negative value, is never reached by the move loop.
+						// ret stays 0 when every move attempt fails, so the failure branch below
+						// runs in that case.
 						if (ret==1)
 						{
  							// 画像の高速取込み
 							Pb.BmpCaptureLoad(imgPath);
 						}
-						else if (ret < 0)
+						else
 						{
 							// 表示
 							CmnMsgBox.Show("撮影失敗", (int)CmnMsgBox.BtnStyle.Red, "");

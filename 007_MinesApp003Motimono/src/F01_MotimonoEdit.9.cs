@@ -105,6 +105,9 @@ namespace MinesApp003_Motimono
                         // Once one insert fails, dbWriteFlg stays false, so no later item copies
                         // its photo, but later inserts are still attempted.
                         dbWriteFlg = false;
+                        Pb._method = "Motimono_Add_Apply_INS";
+                        Pb.Error_Entry("", "持物登録に失敗" + "\r\n" + Pb.Cmn.ErrTxt1);
+                        CmnMsgBox.Show("持物の登録に失敗しました。\r\nデータの登録に失敗しました。", 2);
                     }
 
                     if (dbWriteFlg)
@@ -660,10 +663,9 @@ namespace MinesApp003_Motimono
 
         private void ev_AddValue2Select(String Val1, int selIdx, string id)
         {
-            // The selection is written to ddmAddValue and ddmAddValueIdx, not to the ddmAddValue2
-            // members passed to the menu.
-            ddmAddValue.Text = Val1;
-            ddmAddValueIdx = selIdx;
+            // The selection is written to the ddmAddValue2 members passed to the menu.
+            ddmAddValue2.Text = Val1;
+            ddmAddValue2Idx = selIdx;
         }
 
         private void ev_AddValue2Deactive()

@@ -443,9 +443,9 @@ namespace MinesApp003_Motimono
                 rowValue["moti_id"] = dMotimonoLstOrg[i].moti_id;
 
                 string kubunName = "";
-                string bc_r = "";
-                string bc_g = "";
-                string bc_b = "";
+                string bc_r = Color.White.R.ToString();
+                string bc_g = Color.White.G.ToString();
+                string bc_b = Color.White.B.ToString();
 
                 for (int j = 0; j < mMotiListKubunLst.Count; j++)
                 {

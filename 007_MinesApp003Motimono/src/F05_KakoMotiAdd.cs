@@ -1175,6 +1175,10 @@ namespace MinesApp003_Motimono
         private void Moti_showUpdate()
         {
             // 持物画面更新
+            if (dKakoMotiLst.Count == 0)
+            {
+                return;
+            }
             if (this._SelectMoti >= dKakoMotiLst.Count)
             {
                 // Pulls the selection back to the last item. Example: 5 items and _SelectMoti 7
@@ -2005,6 +2009,10 @@ namespace MinesApp003_Motimono
         private void btnMotiChk_Click(object sender, EventArgs e)
         {
             // 値確認
+            if (dKakoMotiLst.Count == 0)
+            {
+                return;
+            }
             string chk = dKakoMotiLst[_SelectMoti].chk_flg != "○" ? "○" : "";
             // The check is written to both the filtered copy and the Org item. btnApply_Click
             // reads Org.

@@ -978,6 +978,11 @@ namespace MinesApp004_KaigoKiroku
         /// <param name="e"></param>
         private void F02_Kaigokiroku_Edit_Load( object sender, EventArgs e )
         {
+            if( this.KaigokirokuEditLst == null )
+            {
+                this.Close();
+                return;
+            }
             int totalHeight = 0;
             for( int i = 0; i < this.KaigokirokuEditLst.Count; i++ )
             {
@@ -1144,10 +1149,14 @@ namespace MinesApp004_KaigoKiroku
                 {
                     KaigoKirokuEdit kaigoEdit = KaigokirokuEditLst[i];
                     // There is one read per item, and only the first returned row is used. On a
-                    // read error Load returns at once, leaving this row and all later rows at
-                    // their defaults (the current date and time for date boxes).
+                    // read error a message is shown and the form closes without saving.
                     List<Mines_Public.d_kaigokiroku_item> kaigoData = Pb.Get_d_kaigokiroku_item( out Pb.Cmn.ErrTxt1, 1, KaigoInf.user_id, KaigoInf.nyusyo_id, KaigoInf.kaigokiroku_id, kaigoEdit.kaigokiroku_item_id );
-                    if( Pb.Cmn.ErrTxt1 != "" ) return;
+                    if( Pb.Cmn.ErrTxt1 != "" )
+                    {
+                        CmnMsgBox.Show( "介護記録項目データの読込に失敗しました。", 3 );
+                        this.Close();
+                        return;
+                    }
 
                     if( kaigoData.Count != 0 )
                     {

@@ -760,7 +760,7 @@ namespace Mines_Master
                     if(mvLastCnt == 1)
                     {
                         Pb.BmpCaptureLoad(imgPath);
-                    } else if (mvLastCnt <= -1)
+                    } else
                     {
                         CmnMsgBox.Show("撮影失敗", 2);
                         if (Pb.setSys.AddNgSE != "" && System.IO.File.Exists(Pb.setSys.AddNgSE))

@@ -1621,10 +1621,17 @@ namespace MinesApp001_Main
         /// Runs on the UI thread after DoWork returns, which is why commit, rollback and message
         /// boxes live here. The outcome is read from comp and err: comp true is success, comp false
         /// with err set is an error, and comp false with err empty is a cancel. A step that fails
-        /// without setting err is reported as a user cancel.
+        /// without setting err is reported as a user cancel; an exception thrown by the worker is
+        /// an error with its message in err.
         /// </summary>
         private void bgwDataGet_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                comp = false;
+                err = e.Error.Message;
+            }
+
             // 別スレッドの"bgWorker1_DoWork"が終わったらこのメソッドが呼ばれる
             // このメソッド内では、直接UIスレッドのコントロールにアクセスする
             if (comp) // 正常終了

@@ -81,6 +81,17 @@ public class MainTests : IDisposable
     }
     string boxText;
 
+    /// <summary>開始画面で利用者 U のデータを取得する</summary>
+    List<Action> GetOffline() => new Action[] {
+            () => { var f = Ui.Find<F00_Login>(); var l = Ui.Ctl<List<user_OffLine>>(f, "userOffLineLst");
+                    Ui.Call(f, "dgvUser_CellClick", null, new DataGridViewCellEventArgs(0, l.FindIndex(u => u.user_id == U))); Later(f, () => Ui.Click(f, "btnDataGet")); },
+            () => Ui.Answer("はい") }.Concat(WhenBox("OK")).ToList();
+
+    /// <summary>データ送信して開始画面を閉じる</summary>
+    IEnumerable<Action> SendOffline() => new Action[] {
+            () => { var f = Ui.Find<F00_Login>(); Later(f, () => Ui.Click(f, "btnDataSend")); },
+            () => Ui.Answer("はい") }.Concat(WhenBox("OK")).Concat(new Action[] { () => Ui.Find<F00_Login>().Close() });
+
     /// <summary>開始画面（バックグラウンド処理の完了は、プログラムと同じく画面のスレッドで受ける）</summary>
     static int Start(MinesPub pb)
     {
@@ -208,11 +219,7 @@ public class MainTests : IDisposable
         File.Copy("pic/Unknown.jpg", Share + Img, true);
         Color menuClr = Color.Empty;
         string procFlg = null;
-        var steps = new List<Action> {
-            () => { var f = Ui.Find<F00_Login>(); var l = Ui.Ctl<List<user_OffLine>>(f, "userOffLineLst");
-                    Ui.Call(f, "dgvUser_CellClick", null, new DataGridViewCellEventArgs(0, l.FindIndex(u => u.user_id == U))); Later(f, () => Ui.Click(f, "btnDataGet")); },
-            () => Ui.Answer("はい") };
-        steps.AddRange(WhenBox("OK"));
+        var steps = GetOffline();
         steps.Add(() => { var f = Ui.Find<F00_Login>(); Later(f, () => Ui.Call(f, "dgvStaff_CellClick", null, new DataGridViewCellEventArgs(0, 0))); });
         steps.Add(() => { var m = Ui.Find<F01_Menu>(); menuClr = Ui.Ctl<Panel>(m, "pnlMain").BackColor; m.Close();
                           pb.ConnectDB(); procFlg = pb.Get_m_user(out err, 1, U).Single().proc_flg; pb.DisConnectDB(); });
@@ -221,11 +228,7 @@ public class MainTests : IDisposable
         steps.Add(() => { var m = Ui.Find<F01_MotimonoEdit>(); Later(m, () => Ui.Click(m, "btnPreset")); });
         steps.Add(() => { var m = Ui.Find<F01_MotimonoEdit>(); Later(m, () => Ui.Raise(Ui.AllControls(Ui.Ctl<Panel>(m, "pnlPreset")).First(c => c.Name == "G01_C01"), "OnClick", EventArgs.Empty)); });
         steps.Add(() => Ui.Find<F01_MotimonoEdit>().Close());
-        steps.Add(() => { var f = Ui.Find<F00_Login>(); Later(f, () => Ui.Click(f, "btnDataSend")); });
-        steps.Add(() => Ui.Answer("はい"));
-        steps.AddRange(WhenBox("OK"));
-        steps.Add(() => Ui.Find<F00_Login>().Close());
-        Ui.Drive(() => Start(pb), steps.ToArray());
+        Ui.Drive(() => Start(pb), steps.Concat(SendOffline()).ToArray());
 
         Assert.Equal(pb.OffLineClr1, menuClr);
         Assert.EndsWith("|1", procFlg);
@@ -237,6 +240,24 @@ public class MainTests : IDisposable
         pb.ConnectDB_Jisin();
         Assert.Null(Stay(N));
         Assert.False(Directory.Exists("C:/MinesData/Moti/" + U + "_" + N));
+    }
+
+    [Fact]
+    public void Offline_SendSkipsAResidentWhoseLockWasReset_TheServersItemsStay()
+    {
+        AddStay(N);
+        File.Copy("pic/Unknown.jpg", Share + Img, true);
+        var item = new d_motimono { user_id = U, nyusyo_id = N, moti_id = N + "M", moti_name = "T6", image = Img };
+        pb.Ins_d_motimono(item, out err);
+        pb.DisConnectDB();
+        var steps = GetOffline();
+        // オフライン中にマスタで作業状態が解除され、サーバで持物が足された
+        steps.Add(() => { pb.ConnectDB(); pb.Upd_m_user(new m_User { user_id = U, proc_flg = "" }, out err);
+                          item.moti_id = N + "S"; pb.Ins_d_motimono(item, out err); pb.DisConnectDB(); });
+        Ui.Drive(() => Start(pb), steps.Concat(SendOffline()).ToArray());
+
+        Assert.Contains("以下の利用者のデータ送信を行いませんでした。", boxText);
+        Assert.Equal(new[] { N + "M", N + "S" }, pb.Get_d_motimono(out err, 1, U, N, "").Select(m => m.moti_id).OrderBy(x => x));
     }
 
     [Fact]

@@ -130,14 +130,19 @@ public class MotimonoEditTests : IDisposable
     public void Edit_SavesTheChangedMemoAndNewPhoto_RemakesTheThumbnail()
     {
         var m = AddItems(1).Single();
+        m.moti_list_kubun_id = "L01";
+        pb.Upd_d_motimono(m, out string err);
         string tmb = F(m.image).Replace(".jpg", "_tmb.jpg"), photo = Path.GetFullPath(@"MinesData/Moti/" + U + "_src/photo.jpg");
         TestPb.Jpg(tmb, Color.Green);
         TestPb.Jpg(photo, Color.Red);
+        int listed = 0;
         Show(1, new Action[] { () => C<RadioButton>("rdbEditMode").Checked = true }.Concat(PickFile(photo)).Concat(new Action[] {
             () => C<TextBox>("txbTokki").Text = "T8メモ",
-            Later(() => Ui.Click(Fm, "btnApply")), () => Ui.Answer("はい") }).ToArray());
+            Later(() => Ui.Click(Fm, "btnApply")), () => Ui.Answer("はい"),
+            () => Ui.Call(Fm, "ev_MotiListKubunSelect", "持参", 1, ""), () => listed = C<List<d_motimono>>("dMotimonoLst").Count }).ToArray());
 
         Assert.Equal("T8メモ", Items().Single().tokki);
+        Assert.Equal(1, listed);    // 編集後も持物リスト区分「持参」で絞り込める
         Assert.Equal(File.ReadAllBytes(photo), File.ReadAllBytes(F(m.image)));
         using (var b = new Bitmap(tmb)) Assert.True(b.GetPixel(64, 48).R > 200 && b.GetPixel(64, 48).G < 60, b.GetPixel(64, 48).ToString());
     }
@@ -240,6 +245,21 @@ public class MotimonoEditTests : IDisposable
         Assert.Contains(m.moti_name, old.Select(o => o.moti_name));
         Assert.True(File.Exists(F(m.image)));
         Assert.Equal(2, Items(N0).Count);
+    }
+
+    [Fact]
+    public void AddFromPreviousStay_ListKubunWithNoItems_DisplayAndCheckDoNothing()
+    {
+        pb.Ins_d_nyusyo(new d_nyusyo { user_id = U, nyusyo_id = N0, in_dt = "2024/04/01 10:00:00", out_dt = "2024/04/05 10:00:00" }, out string err);
+        AddItems(1, N0);
+        pb.Options.V7OPT0012 = true;
+        Show(1, Later(() => Ui.Click(Fm, "btnKakoMotiAdd")),
+            () => Ui.Call(Ui.Find<F05_KakoMotiAdd>(), "ev_MotiListKubunSelect", "持参", 1, ""),    // 前回の持物はどれも「持参」でない
+            () => Ui.Ctl<RadioButton>(Ui.Find<F05_KakoMotiAdd>(), "rdbShowInfColor").Checked = true,
+            () => Ui.Click(Ui.Find<F05_KakoMotiAdd>(), "btnMotiChk"),
+            () => Ui.Find<F05_KakoMotiAdd>().Close());
+
+        Assert.Empty(Items());
     }
 
     [Fact]

@@ -84,6 +84,17 @@ public class PrintTests
     }
 
     [Fact]
+    public void OpenOffice_ChosenUnselectedItem_PrintsNoName()
+    {
+        var lst = Items(2);
+        lst[1].moti_name = "未選択";
+        string[] pages = Print(Pb(1), lst, 0, "btnPrint3", f => Ui.Ctl<CheckedListBox>(f, "clbMoti").SetItemChecked(1, true)).Split(new[] { "==== 印刷" }, StringSplitOptions.None);
+
+        Assert.Contains("R16 C3: T9_持物01", pages[1]);
+        Assert.DoesNotContain("R16 C3:", pages[2]);
+    }
+
+    [Fact]
     public void Excel_CannotStart_JobEndsWithoutPrinting()
     {
         Assert.Null(Print(Pb(2), Items(3), 0, "btnPrint1"));

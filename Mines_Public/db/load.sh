@@ -1,6 +1,6 @@
 #!/bin/bash
 # Mine's のDBを作る: ユーザー mines/mines、取引先DB mines_svr と 自身DB mines_tab（毎回作り直し）に schema.sql と seed.sql を読み込む
-# 使い方: SOCK=<mariadbのソケット> bash 005_MinesPublic/db/load.sh
+# 使い方: SOCK=<mariadbのソケット> bash Mines_Public/db/load.sh
 set -e
 DIR=$(dirname "$0")
 SQL="mariadb -S ${SOCK:?SOCK is not set} -uroot --default-character-set=utf8mb4"

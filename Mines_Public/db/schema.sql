@@ -1,5 +1,5 @@
 -- Mine's のテーブル（取引先DB mines_svr と 自身DB mines_tab に同じものを作る）
--- 列は 005_MinesPublic/src の同名レコードクラスのプロパティ（int は int、他は文字列）
+-- 列は Mines_Public/src の同名レコードクラスのプロパティ（int は int、他は文字列）
 
 CREATE TABLE m_user (
   user_id varchar(64) NOT NULL,

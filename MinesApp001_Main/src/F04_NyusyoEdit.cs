@@ -1,659 +1,686 @@
+using System;
+using System.IO;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Collections.Generic;
+
 namespace MinesApp001_Main
 {
-    partial class F04_NyusyoEdit
+    public partial class F04_NyusyoEdit : Form
     {
-        /// <summary>
-        /// 必要なデザイナー変数です。
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
+        #region "共有変数＆定数"
 
-        /// <summary>
-        /// 使用中のリソースをすべてクリーンアップします。
-        /// </summary>
-        /// <param name="disposing">マネージド リソースを破棄する場合は true を破棄しない場合は、falseです。</param>
-        protected override void Dispose(bool disposing)
+        private Mines_Public.MinesPub       Pb;                     // 共通クラス
+        private Mines_Public.dgvNyusyo      NyusyoInf;              // 遷移時引継ぎ情報
+        private Mines_Public.m_User         mUser;                  // 利用者マスタ
+        private Mines_Public.d_nyusyo       dNyusyo;                // 入所データ
+        private Mines_Public.d_nyusyo_sche  dNyushoSche;            // 入所データ予定
+
+        private DateTime cldrInDtDt = DateTime.Now;                 // 入所日カレンダーの選択値
+
+        private int ddmInDtHIdx = -1;
+        private int ddmInDtMIdx = -1;
+        private DateTime cldrOutPlanDt = DateTime.Now;              // 退所予定日カレンダーの選択値
+        private int ddmOutPlanHIdx = -1;                             // 退所予定日ドロップダウンの選択値（時）
+        private int ddmOutPlanMIdx = -1;                             // 退所予定日ドロップダウンの選択値（分）
+        private int ddmNyuyokuTojituIdx = -1;                        // 入所当日入浴ドロップダウンの選択値
+        private int ddmSougeiIdx = -1;                               // 送迎ドロップダウンの選択値
+        private int ddmOutPlanONIdx = -1;                               // 退所予定有無ドロップダウンの選択値
+
+        #endregion
+
+        #region "初期処理設定"
+        // -------------------------------------------------
+        // コンストラクト
+        // -------------------------------------------------
+        public F04_NyusyoEdit()
         {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
+            InitializeComponent();
         }
 
-        #region Windows フォーム デザイナーで生成されたコード
+        // -------------------------------------------------
+        // コンストラクト
+        // -------------------------------------------------
+        public F04_NyusyoEdit(Mines_Public.MinesPub pb, Mines_Public.dgvNyusyo d)
+        {
+            // Load reads Pb and NyusyoInf, so both must be set here. The parameterless constructor
+            // leaves them null.
+            InitializeComponent();
+
+            Pb = pb;
+            NyusyoInf = d;
+        }
 
         /// <summary>
-        /// デザイナー サポートに必要なメソッドです。このメソッドの内容を
-        /// コード エディターで変更しないでください。
+        /// Loads the resident, the stay and its schedule by NyusyoInf's user_id and nyusyo_id, then
+        /// fills the form.
         /// </summary>
-        private void InitializeComponent()
+        private void F04_NyusyoEdit_Load(object sender, EventArgs e)
         {
-            this.components = new System.ComponentModel.Container();
-            this.pnlMain = new System.Windows.Forms.Panel();
-            this.label8 = new System.Windows.Forms.Label();
-            this.label9 = new System.Windows.Forms.Label();
-            this.ddmOutPlanM = new System.Windows.Forms.Label();
-            this.ddmOutPlanH = new System.Windows.Forms.Label();
-            this.label7 = new System.Windows.Forms.Label();
-            this.label6 = new System.Windows.Forms.Label();
-            this.ddmInDtMbtn = new System.Windows.Forms.Button();
-            this.ddmInDtM = new System.Windows.Forms.Label();
-            this.ddmInDtHbtn = new System.Windows.Forms.Button();
-            this.ddmInDtH = new System.Windows.Forms.Label();
-            this.cldrOutPlan = new System.Windows.Forms.Label();
-            this.lblKokyakuNo = new System.Windows.Forms.Label();
-            this.cldrInDtbtn = new System.Windows.Forms.Button();
-            this.cldrInDt = new System.Windows.Forms.Label();
-            this.label1 = new System.Windows.Forms.Label();
-            this.txbUserName = new System.Windows.Forms.TextBox();
-            this.lblUserName = new System.Windows.Forms.Label();
-            this.lblUserKana = new System.Windows.Forms.Label();
-            this.txbTokki = new System.Windows.Forms.TextBox();
-            this.btnApply = new System.Windows.Forms.Button();
-            this.btnToLogin = new System.Windows.Forms.Button();
-            this.lblStaff = new System.Windows.Forms.Label();
-            this.picStaff = new System.Windows.Forms.PictureBox();
-            this.lblStaffT = new System.Windows.Forms.Label();
-            this.lblTitle = new System.Windows.Forms.Label();
-            this.cldrOutPlanbtn = new System.Windows.Forms.Button();
-            this.button4 = new System.Windows.Forms.Button();
-            this.button3 = new System.Windows.Forms.Button();
-            this.picUser = new System.Windows.Forms.PictureBox();
-            this.label12 = new System.Windows.Forms.Label();
-            this.ddmSougeibtn = new System.Windows.Forms.Button();
-            this.ddmSougei = new System.Windows.Forms.Label();
-            this.label3 = new System.Windows.Forms.Label();
-            this.ddmNyuyokuTojitubtn = new System.Windows.Forms.Button();
-            this.ddmNyuyokuTojitu = new System.Windows.Forms.Label();
-            this.timPingChk = new System.Windows.Forms.Timer(this.components);
-            this.lblSvrPing = new System.Windows.Forms.Label();
-            this.ddmOutPlanONbtn = new System.Windows.Forms.Button();
-            this.ddmOutPlanON = new System.Windows.Forms.Label();
-            this.pnlOutPlan = new System.Windows.Forms.Panel();
-            this.pnlMain.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.picStaff)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.picUser)).BeginInit();
-            this.pnlOutPlan.SuspendLayout();
-            this.SuspendLayout();
-            // 
-            // pnlMain
-            // 
-            this.pnlMain.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-            | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
-            this.pnlMain.BackColor = System.Drawing.Color.GhostWhite;
-            this.pnlMain.Controls.Add(this.pnlOutPlan);
-            this.pnlMain.Controls.Add(this.ddmOutPlanONbtn);
-            this.pnlMain.Controls.Add(this.ddmOutPlanON);
-            this.pnlMain.Controls.Add(this.lblSvrPing);
-            this.pnlMain.Controls.Add(this.label3);
-            this.pnlMain.Controls.Add(this.ddmNyuyokuTojitubtn);
-            this.pnlMain.Controls.Add(this.ddmNyuyokuTojitu);
-            this.pnlMain.Controls.Add(this.picUser);
-            this.pnlMain.Controls.Add(this.label12);
-            this.pnlMain.Controls.Add(this.ddmSougeibtn);
-            this.pnlMain.Controls.Add(this.ddmSougei);
-            this.pnlMain.Controls.Add(this.label7);
-            this.pnlMain.Controls.Add(this.label6);
-            this.pnlMain.Controls.Add(this.ddmInDtMbtn);
-            this.pnlMain.Controls.Add(this.ddmInDtM);
-            this.pnlMain.Controls.Add(this.ddmInDtHbtn);
-            this.pnlMain.Controls.Add(this.ddmInDtH);
-            this.pnlMain.Controls.Add(this.lblKokyakuNo);
-            this.pnlMain.Controls.Add(this.cldrInDtbtn);
-            this.pnlMain.Controls.Add(this.cldrInDt);
-            this.pnlMain.Controls.Add(this.label1);
-            this.pnlMain.Controls.Add(this.txbUserName);
-            this.pnlMain.Controls.Add(this.lblUserName);
-            this.pnlMain.Controls.Add(this.lblUserKana);
-            this.pnlMain.Controls.Add(this.txbTokki);
-            this.pnlMain.Controls.Add(this.btnApply);
-            this.pnlMain.Controls.Add(this.btnToLogin);
-            this.pnlMain.Controls.Add(this.lblStaff);
-            this.pnlMain.Controls.Add(this.picStaff);
-            this.pnlMain.Controls.Add(this.lblStaffT);
-            this.pnlMain.Controls.Add(this.lblTitle);
-            this.pnlMain.Location = new System.Drawing.Point(5, 5);
-            this.pnlMain.Name = "pnlMain";
-            this.pnlMain.Size = new System.Drawing.Size(950, 670);
-            this.pnlMain.TabIndex = 0;
-            // 
-            // label8
-            // 
-            this.label8.AutoSize = true;
-            this.label8.Font = new System.Drawing.Font("MS UI Gothic", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.label8.Location = new System.Drawing.Point(399, 3);
-            this.label8.Name = "label8";
-            this.label8.Size = new System.Drawing.Size(35, 24);
-            this.label8.TabIndex = 22;
-            this.label8.Text = "分";
-            // 
-            // label9
-            // 
-            this.label9.AutoSize = true;
-            this.label9.Font = new System.Drawing.Font("MS UI Gothic", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.label9.Location = new System.Drawing.Point(290, 3);
-            this.label9.Name = "label9";
-            this.label9.Size = new System.Drawing.Size(35, 24);
-            this.label9.TabIndex = 19;
-            this.label9.Text = "時";
-            // 
-            // ddmOutPlanM
-            // 
-            this.ddmOutPlanM.BackColor = System.Drawing.Color.White;
-            this.ddmOutPlanM.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.ddmOutPlanM.Font = new System.Drawing.Font("MS UI Gothic", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.ddmOutPlanM.Location = new System.Drawing.Point(331, 0);
-            this.ddmOutPlanM.Name = "ddmOutPlanM";
-            this.ddmOutPlanM.Size = new System.Drawing.Size(62, 31);
-            this.ddmOutPlanM.TabIndex = 20;
-            this.ddmOutPlanM.Text = "00";
-            this.ddmOutPlanM.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.ddmOutPlanM.Click += new System.EventHandler(this.ddmOutPlanM_Click);
-            // 
-            // ddmOutPlanH
-            // 
-            this.ddmOutPlanH.BackColor = System.Drawing.Color.White;
-            this.ddmOutPlanH.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.ddmOutPlanH.Font = new System.Drawing.Font("MS UI Gothic", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.ddmOutPlanH.Location = new System.Drawing.Point(223, 0);
-            this.ddmOutPlanH.Name = "ddmOutPlanH";
-            this.ddmOutPlanH.Size = new System.Drawing.Size(62, 31);
-            this.ddmOutPlanH.TabIndex = 17;
-            this.ddmOutPlanH.Text = "24";
-            this.ddmOutPlanH.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.ddmOutPlanH.Click += new System.EventHandler(this.ddmOutPlanH_Click);
-            // 
-            // label7
-            // 
-            this.label7.AutoSize = true;
-            this.label7.Font = new System.Drawing.Font("MS UI Gothic", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.label7.Location = new System.Drawing.Point(619, 177);
-            this.label7.Name = "label7";
-            this.label7.Size = new System.Drawing.Size(35, 24);
-            this.label7.TabIndex = 13;
-            this.label7.Text = "分";
-            // 
-            // label6
-            // 
-            this.label6.AutoSize = true;
-            this.label6.Font = new System.Drawing.Font("MS UI Gothic", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.label6.Location = new System.Drawing.Point(510, 177);
-            this.label6.Name = "label6";
-            this.label6.Size = new System.Drawing.Size(35, 24);
-            this.label6.TabIndex = 10;
-            this.label6.Text = "時";
-            // 
-            // ddmInDtMbtn
-            // 
-            this.ddmInDtMbtn.Font = new System.Drawing.Font("MS UI Gothic", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.ddmInDtMbtn.Location = new System.Drawing.Point(592, 175);
-            this.ddmInDtMbtn.Name = "ddmInDtMbtn";
-            this.ddmInDtMbtn.Size = new System.Drawing.Size(20, 29);
-            this.ddmInDtMbtn.TabIndex = 12;
-            this.ddmInDtMbtn.Text = "▼";
-            this.ddmInDtMbtn.UseVisualStyleBackColor = true;
-            this.ddmInDtMbtn.Click += new System.EventHandler(this.ddmInDtM_Click);
-            // 
-            // ddmInDtM
-            // 
-            this.ddmInDtM.BackColor = System.Drawing.Color.White;
-            this.ddmInDtM.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.ddmInDtM.Font = new System.Drawing.Font("MS UI Gothic", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.ddmInDtM.Location = new System.Drawing.Point(551, 174);
-            this.ddmInDtM.Name = "ddmInDtM";
-            this.ddmInDtM.Size = new System.Drawing.Size(62, 31);
-            this.ddmInDtM.TabIndex = 11;
-            this.ddmInDtM.Text = "00";
-            this.ddmInDtM.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.ddmInDtM.Click += new System.EventHandler(this.ddmInDtM_Click);
-            // 
-            // ddmInDtHbtn
-            // 
-            this.ddmInDtHbtn.Font = new System.Drawing.Font("MS UI Gothic", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.ddmInDtHbtn.Location = new System.Drawing.Point(484, 175);
-            this.ddmInDtHbtn.Name = "ddmInDtHbtn";
-            this.ddmInDtHbtn.Size = new System.Drawing.Size(20, 29);
-            this.ddmInDtHbtn.TabIndex = 9;
-            this.ddmInDtHbtn.Text = "▼";
-            this.ddmInDtHbtn.UseVisualStyleBackColor = true;
-            this.ddmInDtHbtn.Click += new System.EventHandler(this.ddmInDtH_Click);
-            // 
-            // ddmInDtH
-            // 
-            this.ddmInDtH.BackColor = System.Drawing.Color.White;
-            this.ddmInDtH.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.ddmInDtH.Font = new System.Drawing.Font("MS UI Gothic", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.ddmInDtH.Location = new System.Drawing.Point(443, 174);
-            this.ddmInDtH.Name = "ddmInDtH";
-            this.ddmInDtH.Size = new System.Drawing.Size(62, 31);
-            this.ddmInDtH.TabIndex = 8;
-            this.ddmInDtH.Text = "24";
-            this.ddmInDtH.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.ddmInDtH.Click += new System.EventHandler(this.ddmInDtH_Click);
-            // 
-            // cldrOutPlan
-            // 
-            this.cldrOutPlan.BackColor = System.Drawing.Color.White;
-            this.cldrOutPlan.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.cldrOutPlan.Font = new System.Drawing.Font("MS UI Gothic", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.cldrOutPlan.Location = new System.Drawing.Point(0, 0);
-            this.cldrOutPlan.Name = "cldrOutPlan";
-            this.cldrOutPlan.Size = new System.Drawing.Size(209, 31);
-            this.cldrOutPlan.TabIndex = 15;
-            this.cldrOutPlan.Text = "2017/03/11";
-            this.cldrOutPlan.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.cldrOutPlan.Click += new System.EventHandler(this.cldrOutPlan_Click);
-            // 
-            // lblKokyakuNo
-            // 
-            this.lblKokyakuNo.AutoSize = true;
-            this.lblKokyakuNo.Font = new System.Drawing.Font("MS UI Gothic", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.lblKokyakuNo.Location = new System.Drawing.Point(131, 117);
-            this.lblKokyakuNo.Name = "lblKokyakuNo";
-            this.lblKokyakuNo.Size = new System.Drawing.Size(181, 24);
-            this.lblKokyakuNo.TabIndex = 4;
-            this.lblKokyakuNo.Text = "（顧客No. 0001）";
-            // 
-            // cldrInDtbtn
-            // 
-            this.cldrInDtbtn.Font = new System.Drawing.Font("MS UI Gothic", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.cldrInDtbtn.Location = new System.Drawing.Point(408, 175);
-            this.cldrInDtbtn.Name = "cldrInDtbtn";
-            this.cldrInDtbtn.Size = new System.Drawing.Size(20, 29);
-            this.cldrInDtbtn.TabIndex = 7;
-            this.cldrInDtbtn.Text = "□";
-            this.cldrInDtbtn.UseVisualStyleBackColor = true;
-            this.cldrInDtbtn.Click += new System.EventHandler(this.cldrInDt_Click);
-            // 
-            // cldrInDt
-            // 
-            this.cldrInDt.BackColor = System.Drawing.Color.White;
-            this.cldrInDt.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.cldrInDt.Font = new System.Drawing.Font("MS UI Gothic", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.cldrInDt.Location = new System.Drawing.Point(220, 174);
-            this.cldrInDt.Name = "cldrInDt";
-            this.cldrInDt.Size = new System.Drawing.Size(209, 31);
-            this.cldrInDt.TabIndex = 6;
-            this.cldrInDt.Text = "2017/03/11";
-            this.cldrInDt.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.cldrInDt.Click += new System.EventHandler(this.cldrInDt_Click);
-            // 
-            // label1
-            // 
-            this.label1.AutoSize = true;
-            this.label1.Font = new System.Drawing.Font("MS UI Gothic", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.label1.Location = new System.Drawing.Point(30, 177);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(85, 24);
-            this.label1.TabIndex = 5;
-            this.label1.Text = "入所日";
-            // 
-            // txbUserName
-            // 
-            this.txbUserName.Font = new System.Drawing.Font("MS UI Gothic", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.txbUserName.Location = new System.Drawing.Point(135, 81);
-            this.txbUserName.MaxLength = 50;
-            this.txbUserName.Name = "txbUserName";
-            this.txbUserName.ReadOnly = true;
-            this.txbUserName.Size = new System.Drawing.Size(311, 31);
-            this.txbUserName.TabIndex = 3;
-            this.txbUserName.Text = "該当なし";
-            // 
-            // lblUserName
-            // 
-            this.lblUserName.AutoSize = true;
-            this.lblUserName.Font = new System.Drawing.Font("MS UI Gothic", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.lblUserName.Location = new System.Drawing.Point(30, 227);
-            this.lblUserName.Name = "lblUserName";
-            this.lblUserName.Size = new System.Drawing.Size(135, 24);
-            this.lblUserName.TabIndex = 14;
-            this.lblUserName.Text = "退所予定日";
-            // 
-            // lblUserKana
-            // 
-            this.lblUserKana.AutoSize = true;
-            this.lblUserKana.Font = new System.Drawing.Font("MS UI Gothic", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.lblUserKana.Location = new System.Drawing.Point(30, 274);
-            this.lblUserKana.Name = "lblUserKana";
-            this.lblUserKana.Size = new System.Drawing.Size(110, 24);
-            this.lblUserKana.TabIndex = 23;
-            this.lblUserKana.Text = "特記事項";
-            // 
-            // txbTokki
-            // 
-            this.txbTokki.Font = new System.Drawing.Font("MS UI Gothic", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.txbTokki.Location = new System.Drawing.Point(220, 274);
-            this.txbTokki.MaxLength = 500;
-            this.txbTokki.Multiline = true;
-            this.txbTokki.Name = "txbTokki";
-            this.txbTokki.Size = new System.Drawing.Size(555, 132);
-            this.txbTokki.TabIndex = 24;
-            // 
-            // btnApply
-            // 
-            this.btnApply.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnApply.BackColor = System.Drawing.Color.PaleGreen;
-            this.btnApply.Font = new System.Drawing.Font("MS UI Gothic", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.btnApply.Location = new System.Drawing.Point(325, 618);
-            this.btnApply.Name = "btnApply";
-            this.btnApply.Size = new System.Drawing.Size(300, 45);
-            this.btnApply.TabIndex = 31;
-            this.btnApply.Text = "保存";
-            this.btnApply.UseVisualStyleBackColor = false;
-            this.btnApply.Click += new System.EventHandler(this.btnApply_Click);
-            // 
-            // btnToLogin
-            // 
-            this.btnToLogin.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnToLogin.BackColor = System.Drawing.Color.Salmon;
-            this.btnToLogin.Font = new System.Drawing.Font("MS UI Gothic", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.btnToLogin.Location = new System.Drawing.Point(795, 615);
-            this.btnToLogin.Name = "btnToLogin";
-            this.btnToLogin.Size = new System.Drawing.Size(150, 50);
-            this.btnToLogin.TabIndex = 32;
-            this.btnToLogin.Text = "戻る";
-            this.btnToLogin.UseVisualStyleBackColor = false;
-            this.btnToLogin.Click += new System.EventHandler(this.btnToLogin_Click);
-            // 
-            // lblStaff
-            // 
-            this.lblStaff.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblStaff.Font = new System.Drawing.Font("MS UI Gothic", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.lblStaff.Location = new System.Drawing.Point(354, 0);
-            this.lblStaff.Name = "lblStaff";
-            this.lblStaff.Size = new System.Drawing.Size(175, 42);
-            this.lblStaff.TabIndex = 2;
-            this.lblStaff.Text = "左衛門三郎二郎";
-            this.lblStaff.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            // 
-            // picStaff
-            // 
-            this.picStaff.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.picStaff.Location = new System.Drawing.Point(528, 0);
-            this.picStaff.Name = "picStaff";
-            this.picStaff.Size = new System.Drawing.Size(56, 42);
-            this.picStaff.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
-            this.picStaff.TabIndex = 2;
-            this.picStaff.TabStop = false;
-            // 
-            // lblStaffT
-            // 
-            this.lblStaffT.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblStaffT.Font = new System.Drawing.Font("MS UI Gothic", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.lblStaffT.Location = new System.Drawing.Point(275, 0);
-            this.lblStaffT.Name = "lblStaffT";
-            this.lblStaffT.Size = new System.Drawing.Size(80, 42);
-            this.lblStaffT.TabIndex = 1;
-            this.lblStaffT.Text = "スタッフ";
-            this.lblStaffT.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            // 
-            // lblTitle
-            // 
-            this.lblTitle.AutoSize = true;
-            this.lblTitle.Font = new System.Drawing.Font("MS UI Gothic", 24F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.lblTitle.Location = new System.Drawing.Point(5, 5);
-            this.lblTitle.Name = "lblTitle";
-            this.lblTitle.Size = new System.Drawing.Size(213, 33);
-            this.lblTitle.TabIndex = 0;
-            this.lblTitle.Text = "入所情報編集";
-            // 
-            // cldrOutPlanbtn
-            // 
-            this.cldrOutPlanbtn.Font = new System.Drawing.Font("MS UI Gothic", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.cldrOutPlanbtn.Location = new System.Drawing.Point(188, 1);
-            this.cldrOutPlanbtn.Name = "cldrOutPlanbtn";
-            this.cldrOutPlanbtn.Size = new System.Drawing.Size(20, 29);
-            this.cldrOutPlanbtn.TabIndex = 16;
-            this.cldrOutPlanbtn.Text = "□";
-            this.cldrOutPlanbtn.UseVisualStyleBackColor = true;
-            this.cldrOutPlanbtn.Click += new System.EventHandler(this.cldrOutPlan_Click);
-            // 
-            // button4
-            // 
-            this.button4.Font = new System.Drawing.Font("MS UI Gothic", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.button4.Location = new System.Drawing.Point(264, 1);
-            this.button4.Name = "button4";
-            this.button4.Size = new System.Drawing.Size(20, 29);
-            this.button4.TabIndex = 18;
-            this.button4.Text = "▼";
-            this.button4.UseVisualStyleBackColor = true;
-            this.button4.Click += new System.EventHandler(this.ddmOutPlanH_Click);
-            // 
-            // button3
-            // 
-            this.button3.Font = new System.Drawing.Font("MS UI Gothic", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.button3.Location = new System.Drawing.Point(372, 1);
-            this.button3.Name = "button3";
-            this.button3.Size = new System.Drawing.Size(20, 29);
-            this.button3.TabIndex = 21;
-            this.button3.Text = "▼";
-            this.button3.UseVisualStyleBackColor = true;
-            this.button3.Click += new System.EventHandler(this.ddmOutPlanM_Click);
-            // 
-            // picUser
-            // 
-            this.picUser.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.picUser.Location = new System.Drawing.Point(25, 75);
-            this.picUser.Name = "picUser";
-            this.picUser.Size = new System.Drawing.Size(92, 69);
-            this.picUser.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
-            this.picUser.TabIndex = 153;
-            this.picUser.TabStop = false;
-            // 
-            // label12
-            // 
-            this.label12.AutoSize = true;
-            this.label12.Font = new System.Drawing.Font("MS UI Gothic", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.label12.Location = new System.Drawing.Point(30, 496);
-            this.label12.Name = "label12";
-            this.label12.Size = new System.Drawing.Size(60, 24);
-            this.label12.TabIndex = 28;
-            this.label12.Text = "送迎";
-            // 
-            // ddmSougeibtn
-            // 
-            this.ddmSougeibtn.Font = new System.Drawing.Font("MS UI Gothic", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.ddmSougeibtn.Location = new System.Drawing.Point(270, 494);
-            this.ddmSougeibtn.Name = "ddmSougeibtn";
-            this.ddmSougeibtn.Size = new System.Drawing.Size(18, 28);
-            this.ddmSougeibtn.TabIndex = 30;
-            this.ddmSougeibtn.Text = "▼";
-            this.ddmSougeibtn.UseVisualStyleBackColor = true;
-            this.ddmSougeibtn.Click += new System.EventHandler(this.ddmSougei_Click);
-            // 
-            // ddmSougei
-            // 
-            this.ddmSougei.BackColor = System.Drawing.Color.White;
-            this.ddmSougei.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.ddmSougei.Font = new System.Drawing.Font("MS UI Gothic", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.ddmSougei.Location = new System.Drawing.Point(220, 493);
-            this.ddmSougei.Name = "ddmSougei";
-            this.ddmSougei.Size = new System.Drawing.Size(69, 30);
-            this.ddmSougei.TabIndex = 29;
-            this.ddmSougei.Text = "○";
-            this.ddmSougei.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.ddmSougei.Click += new System.EventHandler(this.ddmSougei_Click);
-            // 
-            // label3
-            // 
-            this.label3.AutoSize = true;
-            this.label3.Font = new System.Drawing.Font("MS UI Gothic", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.label3.Location = new System.Drawing.Point(30, 434);
-            this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(160, 24);
-            this.label3.TabIndex = 25;
-            this.label3.Text = "入所当日入浴";
-            // 
-            // ddmNyuyokuTojitubtn
-            // 
-            this.ddmNyuyokuTojitubtn.Font = new System.Drawing.Font("MS UI Gothic", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.ddmNyuyokuTojitubtn.Location = new System.Drawing.Point(270, 432);
-            this.ddmNyuyokuTojitubtn.Name = "ddmNyuyokuTojitubtn";
-            this.ddmNyuyokuTojitubtn.Size = new System.Drawing.Size(18, 28);
-            this.ddmNyuyokuTojitubtn.TabIndex = 27;
-            this.ddmNyuyokuTojitubtn.Text = "▼";
-            this.ddmNyuyokuTojitubtn.UseVisualStyleBackColor = true;
-            this.ddmNyuyokuTojitubtn.Click += new System.EventHandler(this.ddmNyuyokuTojitu_Click);
-            // 
-            // ddmNyuyokuTojitu
-            // 
-            this.ddmNyuyokuTojitu.BackColor = System.Drawing.Color.White;
-            this.ddmNyuyokuTojitu.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.ddmNyuyokuTojitu.Font = new System.Drawing.Font("MS UI Gothic", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.ddmNyuyokuTojitu.Location = new System.Drawing.Point(220, 431);
-            this.ddmNyuyokuTojitu.Name = "ddmNyuyokuTojitu";
-            this.ddmNyuyokuTojitu.Size = new System.Drawing.Size(69, 30);
-            this.ddmNyuyokuTojitu.TabIndex = 26;
-            this.ddmNyuyokuTojitu.Text = "○";
-            this.ddmNyuyokuTojitu.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.ddmNyuyokuTojitu.Click += new System.EventHandler(this.ddmNyuyokuTojitu_Click);
-            // 
-            // timPingChk
-            // 
-            this.timPingChk.Tick += new System.EventHandler(this.timPingChk_Tick);
-            // 
-            // lblSvrPing
-            // 
-            this.lblSvrPing.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.lblSvrPing.BackColor = System.Drawing.Color.LawnGreen;
-            this.lblSvrPing.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblSvrPing.Font = new System.Drawing.Font("MS UI Gothic", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.lblSvrPing.Location = new System.Drawing.Point(835, 5);
-            this.lblSvrPing.Name = "lblSvrPing";
-            this.lblSvrPing.Size = new System.Drawing.Size(110, 40);
-            this.lblSvrPing.TabIndex = 154;
-            this.lblSvrPing.Text = "通信OK";
-            this.lblSvrPing.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            // 
-            // ddmOutPlanONbtn
-            // 
-            this.ddmOutPlanONbtn.Font = new System.Drawing.Font("MS UI Gothic", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.ddmOutPlanONbtn.Location = new System.Drawing.Point(284, 224);
-            this.ddmOutPlanONbtn.Name = "ddmOutPlanONbtn";
-            this.ddmOutPlanONbtn.Size = new System.Drawing.Size(20, 29);
-            this.ddmOutPlanONbtn.TabIndex = 156;
-            this.ddmOutPlanONbtn.Text = "▼";
-            this.ddmOutPlanONbtn.UseVisualStyleBackColor = true;
-            // 
-            // ddmOutPlanON
-            // 
-            this.ddmOutPlanON.BackColor = System.Drawing.Color.White;
-            this.ddmOutPlanON.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.ddmOutPlanON.Font = new System.Drawing.Font("MS UI Gothic", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.ddmOutPlanON.Location = new System.Drawing.Point(220, 223);
-            this.ddmOutPlanON.Name = "ddmOutPlanON";
-            this.ddmOutPlanON.Size = new System.Drawing.Size(85, 31);
-            this.ddmOutPlanON.TabIndex = 155;
-            this.ddmOutPlanON.Text = "無し";
-            this.ddmOutPlanON.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.ddmOutPlanON.Click += new System.EventHandler(this.ddmOutPlanON_Click);
-            // 
-            // pnlOutPlan
-            // 
-            this.pnlOutPlan.Controls.Add(this.cldrOutPlanbtn);
-            this.pnlOutPlan.Controls.Add(this.button4);
-            this.pnlOutPlan.Controls.Add(this.button3);
-            this.pnlOutPlan.Controls.Add(this.label9);
-            this.pnlOutPlan.Controls.Add(this.label8);
-            this.pnlOutPlan.Controls.Add(this.cldrOutPlan);
-            this.pnlOutPlan.Controls.Add(this.ddmOutPlanH);
-            this.pnlOutPlan.Controls.Add(this.ddmOutPlanM);
-            this.pnlOutPlan.Location = new System.Drawing.Point(315, 223);
-            this.pnlOutPlan.Name = "pnlOutPlan";
-            this.pnlOutPlan.Size = new System.Drawing.Size(440, 31);
-            this.pnlOutPlan.TabIndex = 157;
-            // 
-            // F04_NyusyoEdit
-            // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.BackColor = System.Drawing.Color.SlateGray;
-            this.ClientSize = new System.Drawing.Size(960, 680);
-            this.Controls.Add(this.pnlMain);
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
-            this.Name = "F04_NyusyoEdit";
-            this.Text = "F04_NyusyoEdit";
-            this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.F04_NyusyoEdit_FormClosing);
-            this.Load += new System.EventHandler(this.F04_NyusyoEdit_Load);
-            this.Shown += new System.EventHandler(this.F04_NyusyoEdit_Shown);
-            this.pnlMain.ResumeLayout(false);
-            this.pnlMain.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.picStaff)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.picUser)).EndInit();
-            this.pnlOutPlan.ResumeLayout(false);
-            this.pnlOutPlan.PerformLayout();
-            this.ResumeLayout(false);
+            //-----職員アカウント情報の設定を行う-----
+            lblStaff.Text = Pb.loginStaff.staff_name_2;
+            if (lblStaff.Text == "")
+            {
+                lblStaff.Text = Pb.loginStaff.staff_name;
+            }
 
+            //-----職員アカウントイメージを取込む-----
+            picStaff.Image = (Bitmap)(Pb.bmpStaff.Clone());
+            //-----通信状態表示の開始-----
+            timPingChk.Start();
+
+            // 利用者マスタの取得
+            List<Mines_Public.m_User> mlst = Pb.Get_m_user(out Pb.Cmn.ErrTxt1, 1, NyusyoInf.user_id);
+            // Each missing record is logged and shown, then Load returns early. The remaining
+            // fields and the event hookups below are skipped.
+            if (mlst == null || mlst.Count == 0)
+            {
+                Pb._method = "NyusyoEdit_GetMUser";
+                Pb.Error_Entry("", "利用者情報無し");
+
+                CmnProc.CmnMsgBox.Show("該当利用者データがありませんでした。", 2);
+                return;
+            }
+            // Only the first row is used when several come back.
+            mUser = mlst[0];
+            // 入所データの取得
+            List<Mines_Public.d_nyusyo> nlst = Pb.Get_d_nyusyo(out Pb.Cmn.ErrTxt1, 1, NyusyoInf.user_id, NyusyoInf.nyusyo_id);
+            if (nlst == null || nlst.Count == 0)
+            {
+                Pb._method = "NyusyoEdit_GetDNyusyo";
+                Pb.Error_Entry("", "入所情報無し");
+
+                CmnProc.CmnMsgBox.Show("入所データがありませんでした。", 2);
+                return;
+            }
+            dNyusyo = nlst[0];
+
+            // 入所データ予定の取得
+            List<Mines_Public.d_nyusyo_sche> slst = Pb.Get_d_nyusyo_sche(out Pb.Cmn.ErrTxt1, 1, NyusyoInf.user_id, NyusyoInf.nyusyo_id);
+            if (slst == null || slst.Count == 0)
+            {
+                Pb._method = "NyusyoEdit_GetDNyusyo_sche";
+                Pb.Error_Entry("", "入所予定無し");
+
+                CmnProc.CmnMsgBox.Show("予定データがありませんでした。", 2);
+                return;
+            }
+            dNyushoSche = slst[0];
+
+            //-----利用者情報の設定を行う-----
+            Pb.Load_Image(mUser.image, -1, 0, 0);
+            // Cloned before Dispose_Image so the picture box holds its own bitmap. FormClosing
+            // disposes that copy.
+            picUser.Image = (Image)(Pb.bmpCapture.Clone());
+            Pb.Dispose_Image();
+
+            txbUserName.Text = mUser.user_name_2;
+            if (txbUserName.Text == "")
+            {
+                txbUserName.Text = mUser.user_name;
+            }
+            lblKokyakuNo.Text = string.Format("（顧客No. {0}）", mUser.kokyaku_no);
+
+            // in_dt must be a string DateTime.Parse accepts. An unparsable value throws here, and
+            // the rest of Load does not run.
+            DateTime wk_date = System.DateTime.Parse(dNyusyo.in_dt);
+            cldrInDt.Text = wk_date.ToString("yyyy/MM/dd");
+            ddmInDtH.Text = wk_date.ToString("HH");
+            ddmInDtM.Text = wk_date.ToString("mm");
+            // With no planned discharge, the fields show today at 00:00. Only an empty string
+            // counts as no plan.
+            wk_date = System.DateTime.Parse(DateTime.Now.ToString("yyyy/MM/dd"));
+            if (dNyushoSche.out_plan != "")
+            {
+                wk_date = System.DateTime.Parse(dNyushoSche.out_plan);
+            }
+            cldrOutPlan.Text = wk_date.ToString("yyyy/MM/dd");
+            ddmOutPlanH.Text = wk_date.ToString("HH");
+            ddmOutPlanM.Text = wk_date.ToString("mm");
+
+            txbTokki.Text = dNyusyo.tokki;
+            ddmNyuyokuTojitu.Text = dNyusyo.nyuyoku;
+            ddmSougei.Text = dNyusyo.sougei;
+
+            //-----各コントロールのイベントへのEVENT追加-----
+            txbTokki.MouseClick += new MouseEventHandler(Pb.txb_SoftKeyboard_Run);
+            // These handlers are attached only after the stored notes are put in txbTokki. Loading
+            // existing text therefore does not run the special-character or file-name checks; only
+            // staff edits do.
+            txbTokki.TextChanged += new EventHandler(Pb.Cmn.Text.txt_TextChanged_TokusyuChk);           // 特殊文字チェック
+            txbTokki.TextChanged += new EventHandler(Pb.Cmn.Text.txt_TextChanged_FileNameChk);          // ファイル名NGチェック
+
+            //-----オフラインでの動かし方判別-----
+            if (File.Exists(Pb.OffLineFile))
+            {
+                // 通信状態ラベル非表示
+                lblSvrPing.Visible = false;
+            }
+            // 退所予定有無
+            if (Pb.Options.V7OPT0011 == true)
+            {
+                ddmOutPlanON.Visible = true;
+                this.ddmOutPlanONbtn.Visible = true;
+
+                // These indexes follow the list order in ddmOutPlanON_Click: 0 is 有り, 1 is 無し.
+                if (dNyushoSche.out_plan == "")
+                {
+                    this.ddmOutPlanON.Text = "無し";
+                    this.ddmOutPlanONIdx = 1;
+                }
+                else
+                {
+                    this.ddmOutPlanON.Text = "有り";
+                    this.ddmOutPlanONIdx = 0;
+                }
+                // Applies the loaded state to pnlOutPlan, enabling it only for 有り.
+                ev_OutPlanONSelect(this.ddmOutPlanON.Text, ddmOutPlanONIdx, "");
+
+                // Puts the panel 10 px right of the toggle. With the designer sizes that is 220 +
+                // 85 + 10 = 315.
+                this.pnlOutPlan.Location = new System.Drawing.Point(this.ddmOutPlanON.Location.X + this.ddmOutPlanON.Width + 10, this.pnlOutPlan.Location.Y);
+
+            }
+            else
+            {
+                this.ddmOutPlanON.Visible = false;
+                this.ddmOutPlanONbtn.Visible = false;
+
+                // With the toggle hidden, the panel takes the toggle's X position.
+                this.pnlOutPlan.Location = new System.Drawing.Point(this.ddmOutPlanON.Location.X, this.pnlOutPlan.Location.Y);
+
+            }
+       }
+        private void F04_NyusyoEdit_Shown(object sender, EventArgs e)
+        {
+            // Raises the form before the splash is stopped.
+            TopMost = true;
+            this.BringToFront();
+
+            //-----ProtoTypeスプラッシュ画面を非表示-----
+            Pb.Cmn.SplashStop2();
         }
 
         #endregion
 
-        /// <summary>
-        /// Opens the editor as a modal dialog. The caller waits here until Save or Back closes the
-        /// form.
-        /// </summary>
-        public static void ShowForm(Mines_Public.MinesPub pb, Mines_Public.dgvNyusyo d)
+        #region "終了処理"
+        private void F04_NyusyoEdit_FormClosing(object sender, FormClosingEventArgs e)
         {
-            F04_NyusyoEdit frm = new F04_NyusyoEdit(pb, d);
-            frm.ShowDialog();
+            // Both images are clones made in Load, so disposing them here leaves Pb.bmpStaff
+            // untouched.
+            if (this.picStaff.Image != null)
+            {
+                this.picStaff.Image.Dispose();
+                this.picStaff.Image = null;
+            }
+            if (this.picUser.Image != null)
+            {
+                this.picUser.Image.Dispose();
+                this.picUser.Image = null;
+            }
+            // Runs on every close path, whether Save or Back.
+            timPingChk.Stop();
+        }
+        #endregion
+
+        #region " ボタン制御処理 "
+
+        #region "＜下部ボタン系＞"
+
+        // -------------------------------------------------
+        // 適用ボタン押下時
+        // -------------------------------------------------
+        private void btnApply_Click(object sender, EventArgs e)
+        {
+            DialogResult DR;
+
+            // Load ended early when a record was missing, so there is nothing to save.
+            if (this.dNyusyo == null || this.dNyushoSche == null)
+            {
+                this.Close();
+                return;
+            }
+
+            DR = CmnProc.CmnMsgBox.Show("保存しますか？", 0);
+            // Only an explicit No cancels. Any other result from the message box goes on to save.
+            if (DR == DialogResult.No)
+            {
+                return;
+            }
+
+            //-----入所情報を更新する-----
+            Mines_Public.d_nyusyo ins = new Mines_Public.d_nyusyo();
+            // The keys come from the loaded record, not from NyusyoInf.
+            ins.user_id = this.dNyusyo.user_id;
+            ins.nyusyo_id = this.dNyusyo.nyusyo_id;
+            // Rebuilds the admission time from the label texts. For example, "2017/03/11", "09"
+            // and "30" give "2017/03/11 09:30:00". The labels must stay parseable by
+            // DateTime.Parse in the current culture, or Save throws.
+            DateTime dt = System.DateTime.Parse(string.Format("{0} {1}:{2}:00", cldrInDt.Text, ddmInDtH.Text, ddmInDtM.Text));
+            ins.in_dt = dt.ToString("yyyy/MM/dd HH:mm:ss");
+            ins.tokki = this.txbTokki.Text;
+            // Both flags come from marubatuLst, and the chosen text itself is saved.
+            ins.nyuyoku = this.ddmNyuyokuTojitu.Text;
+            ins.sougei = this.ddmSougei.Text;
+
+            // This uses the current culture's format, unlike in_dt and out_plan, which are fixed
+            // to yyyy/MM/dd HH:mm:ss.
+            ins.upd_dt = System.DateTime.Now.ToString();
+            ins.upd_pgm = "Main_NyusyoEdit";
+            // Stores the name shown in lblStaff, which is staff_name_2 or, when that is empty,
+            // staff_name.
+            ins.upd_staff = lblStaff.Text;
+            ins.upd_terminal = Pb.setSys.TabletId;
+
+            Pb.Upd_d_nyusyo(ins, out Pb.Cmn.ErrTxt1, false);
+
+            // A failed stay update is logged and shown. Save then stops and the form stays open
+            // with the edits.
+            if (Pb.Cmn.ErrTxt1 != "")
+            {
+                Pb._method = "NyusyoEdit_Apply_DBUPD_d_nyusyo";
+                Pb.Error_Entry("", Pb.Cmn.ErrTxt1);
+
+                CmnProc.CmnMsgBox.Show("入所データの更新に失敗しました。\r\nデータベース登録に失敗しました。", 2);
+                return;
+            }
+
+            //-----入所情報予定を更新する-----
+            Mines_Public.d_nyusyo_sche slw = new Mines_Public.d_nyusyo_sche();
+            slw.user_id = ins.user_id;
+            slw.nyusyo_id = ins.nyusyo_id;
+            // The discharge time is parsed even when the next step blanks it, so these labels must
+            // hold a valid date and time either way.
+            DateTime dw = System.DateTime.Parse(string.Format("{0} {1}:{2}:00", cldrOutPlan.Text, ddmOutPlanH.Text, ddmOutPlanM.Text));
+            slw.out_plan = dw.ToString("yyyy/MM/dd HH:mm:ss");
+            // Only with V7OPT0011 on can the plan be cleared. With it off a date is always
+            // written, so a stay loaded with no plan is saved as today 00:00.
+            if (Pb.Options.V7OPT0011 == true && this.ddmOutPlanON.Text == "無し")
+            {
+                slw.out_plan = "";
+            }
+
+            slw.upd_dt = System.DateTime.Now.ToString();
+            slw.upd_pgm = "Main_NyusyoEdit";
+            slw.upd_staff = lblStaff.Text;
+            slw.upd_terminal = Pb.setSys.TabletId;
+
+            Pb.Upd_d_nyusyo_sche(slw, out Pb.Cmn.ErrTxt1, false);
+
+            if (Pb.Cmn.ErrTxt1 != "")
+            {
+                Pb._method = "NyusyoEdit_Apply_DBUPD_d_nyusyo_sche";
+                Pb.Error_Entry("", Pb.Cmn.ErrTxt1);
+
+                CmnProc.CmnMsgBox.Show("予定データの更新に失敗しました。\r\nデータベース登録に失敗しました。", 2);
+
+            }
+
+            this.Close();
+
         }
 
-        private System.Windows.Forms.Panel pnlMain;
-        private System.Windows.Forms.Label label8;
-        private System.Windows.Forms.Label label9;
-        private System.Windows.Forms.Label ddmOutPlanM;
-        private System.Windows.Forms.Label ddmOutPlanH;
-        private System.Windows.Forms.Label label7;
-        private System.Windows.Forms.Label label6;
-        private System.Windows.Forms.Button ddmInDtMbtn;
-        private System.Windows.Forms.Label ddmInDtM;
-        private System.Windows.Forms.Button ddmInDtHbtn;
-        private System.Windows.Forms.Label ddmInDtH;
-        private System.Windows.Forms.Label cldrOutPlan;
-        private System.Windows.Forms.Label lblKokyakuNo;
-        private System.Windows.Forms.Button cldrInDtbtn;
-        private System.Windows.Forms.Label cldrInDt;
-        private System.Windows.Forms.Label label1;
-        /// <summary>
-        /// Read-only. Load fills it with user_name_2, falling back to user_name when that is empty.
-        /// </summary>
-        private System.Windows.Forms.TextBox txbUserName;
-        private System.Windows.Forms.Label lblUserName;
-        private System.Windows.Forms.Label lblUserKana;
-        private System.Windows.Forms.TextBox txbTokki;
-        private System.Windows.Forms.Button btnApply;
-        private System.Windows.Forms.Button btnToLogin;
-        private System.Windows.Forms.Label lblStaff;
-        private System.Windows.Forms.PictureBox picStaff;
-        private System.Windows.Forms.Label lblStaffT;
-        private System.Windows.Forms.Label lblTitle;
-        private System.Windows.Forms.Label label12;
-        private System.Windows.Forms.Button ddmSougeibtn;
-        private System.Windows.Forms.Label ddmSougei;
-        private System.Windows.Forms.PictureBox picUser;
-        private System.Windows.Forms.Button button3;
-        private System.Windows.Forms.Button button4;
-        private System.Windows.Forms.Button cldrOutPlanbtn;
-        private System.Windows.Forms.Label label3;
-        private System.Windows.Forms.Button ddmNyuyokuTojitubtn;
-        private System.Windows.Forms.Label ddmNyuyokuTojitu;
-        /// <summary>
-        /// Tick repaints lblSvrPing from Pb.SvrPing. FormClosing stops the timer.
-        /// </summary>
-        private System.Windows.Forms.Timer timPingChk;
-        private System.Windows.Forms.Label lblSvrPing;
-        private System.Windows.Forms.Button ddmOutPlanONbtn;
-        /// <summary>
-        /// Shown only when V7OPT0011 is on. Its text decides whether Save writes an empty out_plan.
-        /// </summary>
-        private System.Windows.Forms.Label ddmOutPlanON;
-        /// <summary>
-        /// Holds the discharge date, hour and minute controls. ev_OutPlanONSelect enables or
-        /// disables them together, and Load moves the panel sideways depending on V7OPT0011.
-        /// </summary>
-        private System.Windows.Forms.Panel pnlOutPlan;
+        // -------------------------------------------------
+        // 戻るボタン押下時
+        // -------------------------------------------------
+        private void btnToLogin_Click(System.Object sender, System.EventArgs e)
+        {
+            DialogResult DR;
+
+            // The confirmation appears only when BackMessage is 1. Any other value closes at once.
+            if (Pb.setSys.BackMessage == 1)
+            {
+                DR = CmnProc.CmnMsgBox.Show("入所データ一覧に戻りますか？", 0);
+                if (DR == DialogResult.No)
+                {
+                    return;
+                }
+            }
+
+            //-----独占解除-----
+            dokusen_kaijo();
+
+            this.Close();
+        }
+
+        // -------------------------------------------------
+        // void    dokusen_kaijo()
+        // 処理内容 :  独占処理解除
+        // -------------------------------------------------
+        private void dokusen_kaijo()
+        {
+
+        }
+        #endregion
+
+        #region "＜電子ドロップダウン系＞"
+
+        // -------------------------------------------------
+        // 入所日 カレンダ以下ボタン押下時
+        // -------------------------------------------------
+        private void cldrInDt_Click(object sender, EventArgs e)
+        {
+            // PointToClient subtracts the label's screen origin, so the popup lands 5 px left of
+            // the label and just under its bottom edge. For example, a label at screen (300, 200)
+            // with height 31 gives a popup at (295, 231). Every dropdown handler below places its
+            // popup the same way.
+            Label vl_ctl = this.cldrInDt;
+            // カレンダの表示場所特定Ｘ
+            int vl_FrmX = this.Location.X - vl_ctl.PointToClient(this.Location).X - 5;
+            // カレンダの表示場所特定Ｙ
+            int vl_FrmY = this.Location.Y - vl_ctl.PointToClient(this.Location).Y + vl_ctl.Height;
+
+            // 初期表示日付
+            DateTime vl_Dt = DateTime.Now;
+            if (vl_ctl.Text != "")
+            {
+                DateTime.TryParse(vl_ctl.Text, out vl_Dt);
+            }
+
+            // 臨海場カレンダ表示
+            CmnProc.CmnCalender wfCal = new CmnProc.CmnCalender(vl_FrmX, vl_FrmY, vl_Dt, 2);
+            // The calendar returns only a date. The hour and minute stay in their own labels.
+            wfCal._Select += new CmnProc.CmnCalender.Selecter(ev_InDtSelect);
+            wfCal.Show();
+        }
+
+        // -------------------------------------------------
+        // 入所日 臨海窓カレンダから返信
+        // -------------------------------------------------
+        private void ev_InDtSelect(DateTime Val1)
+        {
+            // Save reads cldrInDt.Text, so the text must keep the yyyy/MM/dd form set here.
+            this.cldrInDtDt = Val1;
+            this.cldrInDt.Text = Val1.ToString("yyyy/MM/dd");
+        }
+        // -------------------------------------------------
+        // 入所時 時ドロップダウン以下ボタン押下時
+        // -------------------------------------------------
+        private void ddmInDtH_Click(object sender, EventArgs e)
+        {
+            Label vl_ctl = this.ddmInDtH;
+            // doropdownの表示場所特定Ｘ
+            int vl_FrmX = this.Location.X - vl_ctl.PointToClient(this.Location).X - 5;
+            // doropdownの表示場所特定Ｙ
+            int vl_FrmY = this.Location.Y - vl_ctl.PointToClient(this.Location).Y + vl_ctl.Height;
+            // ドロップダウン表示
+            CmnProc.CmnDropDownMenu wfDDM =
+                new CmnProc.CmnDropDownMenu(vl_ctl,
+                    Pb.HourLst,
+                    vl_ctl.Width,
+                    vl_FrmX,
+                    vl_FrmY,
+                    ref this.ddmInDtHIdx);
+            wfDDM._Select += new CmnProc.CmnDropDownMenu.Selecter(ev_InDtHSelect);
+            wfDDM.Show();
+        }
+
+        // -------------------------------------------------
+        // 入所時 時ドロップダウンから返信
+        // -------------------------------------------------
+        private void ev_InDtHSelect(string Val1, int selIdx, string id)
+        {
+            // Save reads the label text. The index is kept only so the next dropdown receives it
+            // by ref.
+            this.ddmInDtH.Text = Val1;
+            this.ddmInDtHIdx = selIdx;
+        }
+
+        // -------------------------------------------------
+        // 入所時 分ドロップダウン以下ボタン押下時
+        // -------------------------------------------------
+        private void ddmInDtM_Click(object sender, EventArgs e)
+        {
+            Label vl_ctl = this.ddmInDtM;
+            // doropdownの表示場所特定Ｘ
+            int vl_FrmX = this.Location.X - vl_ctl.PointToClient(this.Location).X - 5;
+            // doropdownの表示場所特定Ｙ
+            int vl_FrmY = this.Location.Y - vl_ctl.PointToClient(this.Location).Y + vl_ctl.Height;
+            // ドロップダウン表示
+            CmnProc.CmnDropDownMenu wfDDM =
+                new CmnProc.CmnDropDownMenu(vl_ctl,
+                    Pb.MinuteLst,
+                    vl_ctl.Width,
+                    vl_FrmX,
+                    vl_FrmY,
+                    ref this.ddmInDtMIdx);
+            wfDDM._Select += new CmnProc.CmnDropDownMenu.Selecter(ev_InDtMSelect);
+            wfDDM.Show();
+        }
+
+        // -------------------------------------------------
+        // 入所時 分ドロップダウンから返信
+        // -------------------------------------------------
+        private void ev_InDtMSelect(string Val1, int selIdx, string id)
+        {
+            this.ddmInDtM.Text = Val1;
+            this.ddmInDtMIdx = selIdx;
+        }
+
+        // -------------------------------------------------
+        // 退所予定日 カレンダ以下ボタン押下時
+        // -------------------------------------------------
+        private void cldrOutPlan_Click(object sender, EventArgs e)
+        {
+            Label vl_ctl = this.cldrOutPlan;
+            // カレンダの表示場所特定Ｘ
+            int vl_FrmX = this.Location.X - vl_ctl.PointToClient(this.Location).X - 5;
+            // カレンダの表示場所特定Ｙ
+            int vl_FrmY = this.Location.Y - vl_ctl.PointToClient(this.Location).Y + vl_ctl.Height;
+
+            // 初期表示日付
+            DateTime vl_Dt = DateTime.Now;
+            if (vl_ctl.Text != "")
+            {
+                DateTime.TryParse(vl_ctl.Text, out vl_Dt);
+            }
+
+            // 臨海場カレンダ表示
+            CmnProc.CmnCalender wfCal = new CmnProc.CmnCalender(vl_FrmX, vl_FrmY, vl_Dt, 2);
+            wfCal._Select += new CmnProc.CmnCalender.Selecter(ev_OutPlanSelect);
+            wfCal.Show();
+        }
+
+        // -------------------------------------------------
+        // 退所予定日 臨海窓カレンダから返信
+        // -------------------------------------------------
+        private void ev_OutPlanSelect(DateTime Val1)
+        {
+            this.cldrOutPlanDt = Val1;
+            this.cldrOutPlan.Text = Val1.ToString("yyyy/MM/dd");
+        }
+
+        // -------------------------------------------------
+        // 退所予定日 時ドロップダウン以下ボタン押下時
+        // -------------------------------------------------
+        private void ddmOutPlanH_Click(object sender, EventArgs e)
+        {
+            Label vl_ctl = this.ddmOutPlanH;
+            // doropdownの表示場所特定Ｘ
+            int vl_FrmX = this.Location.X - vl_ctl.PointToClient(this.Location).X - 5;
+            // doropdownの表示場所特定Ｙ
+            int vl_FrmY = this.Location.Y - vl_ctl.PointToClient(this.Location).Y + vl_ctl.Height;
+            // ドロップダウン表示
+            CmnProc.CmnDropDownMenu wfDDM =
+                new CmnProc.CmnDropDownMenu(vl_ctl,
+                    Pb.HourLst,
+                    vl_ctl.Width,
+                    vl_FrmX,
+                    vl_FrmY,
+                    ref this.ddmOutPlanHIdx);
+            wfDDM._Select += new CmnProc.CmnDropDownMenu.Selecter(ev_OutPlanHSelect);
+            wfDDM.Show();
+        }
+
+        // -------------------------------------------------
+        // 退所予定日 時ドロップダウンから返信
+        // -------------------------------------------------
+        private void ev_OutPlanHSelect(string Val1, int selIdx, string id)
+        {
+            this.ddmOutPlanH.Text = Val1;
+            this.ddmOutPlanHIdx = selIdx;
+        }
+
+        // -------------------------------------------------
+        // 退所予定日 分ドロップダウン以下ボタン押下時
+        // -------------------------------------------------
+        private void ddmOutPlanM_Click(object sender, EventArgs e)
+        {
+            Label vl_ctl = this.ddmOutPlanM;
+            // doropdownの表示場所特定Ｘ
+            int vl_FrmX = this.Location.X - vl_ctl.PointToClient(this.Location).X - 5;
+            // doropdownの表示場所特定Ｙ
+            int vl_FrmY = this.Location.Y - vl_ctl.PointToClient(this.Location).Y + vl_ctl.Height;
+            // ドロップダウン表示
+            CmnProc.CmnDropDownMenu wfDDM =
+                new CmnProc.CmnDropDownMenu(vl_ctl,
+                    Pb.MinuteLst,
+                    vl_ctl.Width,
+                    vl_FrmX,
+                    vl_FrmY,
+                    ref this.ddmOutPlanMIdx);
+            wfDDM._Select += new CmnProc.CmnDropDownMenu.Selecter(ev_OutPlanMSelect);
+            wfDDM.Show();
+        }
+
+        // -------------------------------------------------
+        // 退所予定日 分ドロップダウンから返信
+        // -------------------------------------------------
+        private void ev_OutPlanMSelect(string Val1, int selIdx, string id)
+        {
+            this.ddmOutPlanM.Text = Val1;
+            this.ddmOutPlanMIdx = selIdx;
+        }
+
+
+        // -------------------------------------------------
+        // 入所当日入浴ドロップダウン以下ボタン押下時
+        // -------------------------------------------------
+        private void ddmNyuyokuTojitu_Click(object sender, EventArgs e)
+        {
+            Label vl_ctl = this.ddmNyuyokuTojitu;
+            // doropdownの表示場所特定Ｘ
+            int vl_FrmX = this.Location.X - vl_ctl.PointToClient(this.Location).X - 5;
+            // doropdownの表示場所特定Ｙ
+            int vl_FrmY = this.Location.Y - vl_ctl.PointToClient(this.Location).Y + vl_ctl.Height;
+            // ドロップダウン表示
+            CmnProc.CmnDropDownMenu wfDDM =
+                new CmnProc.CmnDropDownMenu(vl_ctl,
+                    Pb.marubatuLst,
+                    vl_ctl.Width,
+                    vl_FrmX,
+                    vl_FrmY,
+                    ref this.ddmNyuyokuTojituIdx, "", false);
+            wfDDM._Select += new CmnProc.CmnDropDownMenu.Selecter(ev_NyuyokuTojituSelect);
+            wfDDM.Show();
+        }
+
+        // -------------------------------------------------
+        // 入所当日入浴ドロップダウンから返信
+        // -------------------------------------------------
+        private void ev_NyuyokuTojituSelect(string Val1, int selIdx, string id)
+        {
+            this.ddmNyuyokuTojitu.Text = Val1;
+            ddmNyuyokuTojituIdx = selIdx;
+        }
+
+        // -------------------------------------------------
+        // 送迎ドロップダウン以下ボタン押下時
+        // -------------------------------------------------
+        private void ddmSougei_Click(object sender, EventArgs e)
+        {
+            Label vl_ctl = this.ddmSougei;
+            // doropdownの表示場所特定Ｘ
+            int vl_FrmX = this.Location.X - vl_ctl.PointToClient(this.Location).X - 5;
+            // doropdownの表示場所特定Ｙ
+            int vl_FrmY = this.Location.Y - vl_ctl.PointToClient(this.Location).Y + vl_ctl.Height;
+            // ドロップダウン表示
+            CmnProc.CmnDropDownMenu wfDDM =
+                new CmnProc.CmnDropDownMenu(vl_ctl,
+                    Pb.marubatuLst,
+                    vl_ctl.Width,
+                    vl_FrmX,
+                    vl_FrmY,
+                    ref this.ddmSougeiIdx, "", false);
+            wfDDM._Select += new CmnProc.CmnDropDownMenu.Selecter(ev_SougeiSelect);
+            wfDDM.Show();
+        }
+
+        // -------------------------------------------------
+        // 送迎ドロップダウンから返信
+        // -------------------------------------------------
+        private void ev_SougeiSelect(string Val1, int selIdx, string id)
+        {
+            this.ddmSougei.Text = Val1;
+            ddmSougeiIdx = selIdx;
+        }
+
+        #endregion
+
+        #endregion
+
+        #region "通信OK/NG"
+        // -------------------------------------------------
+        // 定期監視
+        // -------------------------------------------------
+        private void timPingChk_Tick(System.Object sender, System.EventArgs e)
+        {
+            // Only reflects Pb.SvrPing. Nothing in this handler contacts the server.
+            if (Pb.SvrPing == true)
+            {
+                lblSvrPing.Text = "通信OK";
+                lblSvrPing.BackColor = Color.LimeGreen;
+            }
+            else
+            {
+                lblSvrPing.Text = "通信NG";
+                lblSvrPing.BackColor = Color.DarkOrange;
+            }
+        }
+        #endregion
+
+        private void ddmOutPlanON_Click(object sender, EventArgs e)
+        {
+            List<string> OutPlanONLst = new List<string>();
+
+            // This order must match the indexes Load assigns: 0 for 有り, 1 for 無し.
+            OutPlanONLst.Add("有り");
+            OutPlanONLst.Add("無し");
+
+            Label vl_ctl = this.ddmOutPlanON;
+            // doropdownの表示場所特定Ｘ
+            int vl_FrmX = this.Location.X - vl_ctl.PointToClient(this.Location).X - 5;
+            // doropdownの表示場所特定Ｙ
+            int vl_FrmY = this.Location.Y - vl_ctl.PointToClient(this.Location).Y + vl_ctl.Height;
+
+            CmnProc.CmnDropDownMenu wfDDM =
+                new CmnProc.CmnDropDownMenu(vl_ctl,
+                    OutPlanONLst,
+                    vl_ctl.Width,
+                    vl_FrmX,
+                    vl_FrmY,
+                    ref this.ddmOutPlanONIdx, "", false);
+            wfDDM._Select += new CmnProc.CmnDropDownMenu.Selecter(ev_OutPlanONSelect);
+            wfDDM.Show();
+        }
+
+        // -------------------------------------------------
+        // 有無ドロップダウンから返信
+        // -------------------------------------------------
+        private void ev_OutPlanONSelect(string Val1, int idx, string id)
+        {
+            this.ddmOutPlanON.Text = Val1;
+            ddmOutPlanONIdx = idx;
+
+            bool enabl = false;
+
+            // Any value other than 有り disables the whole date and time panel. Save itself checks
+            // only for 無し.
+            if (Val1 == "有り")
+            {
+                enabl = true;
+            }
+            this.pnlOutPlan.Enabled = enabl;
+        }
     }
 }

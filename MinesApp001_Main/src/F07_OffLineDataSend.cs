@@ -393,8 +393,7 @@ namespace MinesApp001_Main
                 // Each row is sent by deleting the server row with the same key and then inserting
                 // the local one, so sending again replaces rather than duplicates. A delete
                 // failure code ends in "a"; an insert failure code ends in the row index.
-                d_nyusyo wk = new d_nyusyo();
-                wk = local_d_nyusyoLst[i];
+                d_nyusyo wk = local_d_nyusyoLst[i];
 
                 if (taiki == true)
                 {
@@ -439,8 +438,7 @@ namespace MinesApp001_Main
             //スケジュールの最新化
             for (int i = 0; i < local_d_nyusyo_scheLst.Count; i++)
             {
-                d_nyusyo_sche wk = new d_nyusyo_sche();
-                wk = local_d_nyusyo_scheLst[i];
+                d_nyusyo_sche wk = local_d_nyusyo_scheLst[i];
 
                 if (taiki == true)
                 {
@@ -523,8 +521,7 @@ namespace MinesApp001_Main
                         local_d_nyusyoLst[i].nyusyo_id == local_d_motimonoLst[j].nyusyo_id)
                     {
                         //登録
-                        d_motimono wk = new d_motimono();
-                        wk = local_d_motimonoLst[j];
+                        d_motimono wk = local_d_motimonoLst[j];
                         if (taiki == true)
                         {
                             //キャンセル待ち
@@ -549,8 +546,7 @@ namespace MinesApp001_Main
             // together with kaigokiroku_item_id.
             for (int i = 0; i < local_d_kaigokirokuLst.Count; i++)
             {
-                d_kaigokiroku wk = new d_kaigokiroku();
-                wk = local_d_kaigokirokuLst[i];
+                d_kaigokiroku wk = local_d_kaigokirokuLst[i];
 
                 if (taiki == true)
                 {

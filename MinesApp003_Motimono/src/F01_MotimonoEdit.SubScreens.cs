@@ -19,22 +19,22 @@ namespace MinesApp003_Motimono
             Pb.Cmn.SplashStart2();                                          //プログレスバー表示スレッドスタート
             Thread.Sleep(500);
 
-            F05_KakoMotiAdd.Arg testArg = new F05_KakoMotiAdd.Arg();         //2011.08.05
+            F05_KakoMotiAdd.Arg kakoMotiArg = new F05_KakoMotiAdd.Arg();         //2011.08.05
 
-            testArg.Pb = Pb;                                                 //2011.08.05
-            testArg.NyusyoInf = NyusyoInf;                                   //2011.08.03
-            testArg.mColorLst = mColorLst;
-            testArg.mKeepSyozaiLst = mKeepSyozaiLst;
-            testArg.mMotiStatusLst = mMotiStatusLst;
-            testArg.mMotiListKubunLst = Pb.mMotiListKubunLst;                                      //持物リスト区分マスター情報リスト
-            testArg.mGaraLst = mGaraLst;
-            testArg.mTokutyoLst = mTokutyoLst;
-            testArg.User_name = lblUser.Text;
+            kakoMotiArg.Pb = Pb;                                                 //2011.08.05
+            kakoMotiArg.NyusyoInf = NyusyoInf;                                   //2011.08.03
+            kakoMotiArg.mColorLst = mColorLst;
+            kakoMotiArg.mKeepSyozaiLst = mKeepSyozaiLst;
+            kakoMotiArg.mMotiStatusLst = mMotiStatusLst;
+            kakoMotiArg.mMotiListKubunLst = Pb.mMotiListKubunLst;                                      //持物リスト区分マスター情報リスト
+            kakoMotiArg.mGaraLst = mGaraLst;
+            kakoMotiArg.mTokutyoLst = mTokutyoLst;
+            kakoMotiArg.User_name = lblUser.Text;
             // The user picture is cloned so that the dialog gets its own image, separate from the
             // one shown on this form.
-            testArg.User_img = (Image)picUser.Image.Clone();
+            kakoMotiArg.User_img = (Image)picUser.Image.Clone();
 
-            List<d_motimono> retLst = F05_KakoMotiAdd.ShowForm(testArg);         //持物登録過去持物呼び出し
+            List<d_motimono> retLst = F05_KakoMotiAdd.ShowForm(kakoMotiArg);         //持物登録過去持物呼び出し
 
             if (retLst == null)
             {

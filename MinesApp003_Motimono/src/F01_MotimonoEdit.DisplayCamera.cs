@@ -436,7 +436,7 @@ namespace MinesApp003_Motimono
 
 			}
 
-			Label lbl = (Label)lblMotiListKubun;
+			Label lbl = lblMotiListKubun;
 			// Converts the label's position to screen coordinates so the dropdown opens just under
 			// the label, shifted 5 px to the left.
 			int fx = this.Location.X - lbl.PointToClient(this.Location).X - 5;
@@ -553,7 +553,7 @@ namespace MinesApp003_Motimono
 			ddmLst.Add("");
 			ddmLst.Add("○");
 
-			Label lbl = (Label)ddmKityoFlg;
+			Label lbl = ddmKityoFlg;
 			int fx    = this.Location.X - lbl.PointToClient(this.Location).X - 5;
 			int fy    = this.Location.Y - lbl.PointToClient(this.Location).Y + ((Label)lbl).Height;
 			CmnDropDownMenu ddm = new CmnDropDownMenu(lbl, ddmLst, lbl.Width, fx, fy, ref ddmKityoFlgIdx);

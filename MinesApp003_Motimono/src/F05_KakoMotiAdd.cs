@@ -1849,7 +1849,7 @@ namespace MinesApp003_Motimono
 
             ddm._Select += new CmnDropDownMenu.Selecter(ev_MotiListKubunSelect);
             ddm._Deactive += new CmnDropDownMenu.Deactive(ev_MotiListKubunDeactive);
-            ((Control)ddm).Show();
+            ddm.Show();
         }
         private void ev_MotiListKubunSelect(string Val1, int selIdx, string id)
         {

@@ -485,16 +485,7 @@ namespace MinesApp001_Main
             {
                 // Belongings of users in noSendUserLst are neither deleted nor re-inserted on the
                 // server.
-                bool flg = true;
-                for (int j = 0; j < noSendUserLst.Count; j++)
-                {
-                    if (local_d_nyusyoLst[i].user_id == noSendUserLst[j].user_id)
-                    {
-                        flg = false;
-                        break;
-                    }
-                }
-                if (flg == false)
+                if (noSendUserLst.Exists(u => u.user_id == local_d_nyusyoLst[i].user_id))
                 {
                     continue;
                 }

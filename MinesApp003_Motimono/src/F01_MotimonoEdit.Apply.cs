@@ -666,7 +666,7 @@ namespace MinesApp003_Motimono
                 Pb._method = "MotiEdit_Edit_Apply_UPD";
                 Pb.Error_Entry("", Pb.Cmn.ErrTxt1);
                 CmnProc.CmnMsgBox.Show("持物の登録に失敗しました。\r\nデータベース登録に失敗しました。", 2, "");
-                dbResult = false;
+                return false;
             }
 
             if (dbResult)
@@ -737,8 +737,8 @@ namespace MinesApp003_Motimono
                 }
             }
 
-            // Even on failure the in-memory lists below are updated, so the screen shows the
-            // edited values whether or not they reached the database.
+            // After a failed image step the lists below are still updated: the database already
+            // holds the edited values.
             if (!dbResult || !imgResult)
             {
                 ret = false;

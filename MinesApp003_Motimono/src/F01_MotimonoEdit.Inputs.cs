@@ -211,6 +211,21 @@ namespace MinesApp003_Motimono {
         #region ページ送り
 
         /// <summary>
+        /// ページ送りの後: 選択を一覧の中に収めてそのタイルを選び（タイル名は一覧の番号）、_MotiShowRow1 の行が一番上に来るよう pnlMoti を動かす
+        /// </summary>
+        private void Moti_PageScroll() {
+            if (_SelectMoti > dMotimonoLst.Count - 1)
+                _SelectMoti = dMotimonoLst.Count - 1;
+            if (_SelectMoti < 0)
+                _SelectMoti = 0;
+            _SelectPnl = _SelectMoti;
+            if (_MotiShowLst.Count > 0)
+                pnlMoti.Location = new Point(0, Math.Max(4 - _MotiShowLst[(_MotiShowRow1 - 1) * _MotiShowWidth].pnl.Location.Y, pnlMotiParent.Height - pnlMoti.Height));
+            Moti_pnlDrawRect();
+        }
+
+
+        /// <summary>
         /// 先頭ページへ
         /// </summary>
         private void btnPageTop_Click(object sender, EventArgs e) {
@@ -223,6 +238,7 @@ namespace MinesApp003_Motimono {
 
             //持物パネル配置
             Motimono_Set();
+            Moti_PageScroll();
             //その前に再表示
             Moti_showUpdate();
 
@@ -254,6 +270,7 @@ namespace MinesApp003_Motimono {
 
             //持物パネル配置
             Motimono_Set();
+            Moti_PageScroll();
             //その前に再表示
             Moti_showUpdate();
 
@@ -275,6 +292,7 @@ namespace MinesApp003_Motimono {
 
             //持物パネル配置
             Motimono_Set();
+            Moti_PageScroll();
             //その前に再表示
             Moti_showUpdate();
 
@@ -296,6 +314,7 @@ namespace MinesApp003_Motimono {
 
             //持物パネル配置
             Motimono_Set();
+            Moti_PageScroll();
             //その前に再表示
             Moti_showUpdate();
 
@@ -326,6 +345,7 @@ namespace MinesApp003_Motimono {
 
             //持物パネル配置
             Motimono_Set();
+            Moti_PageScroll();
             //その前に再表示
             Moti_showUpdate();
 
@@ -344,25 +364,12 @@ namespace MinesApp003_Motimono {
             if (_MotiShowRow1 < 1)
                 _MotiShowRow1 = 1;
 
-            // wk_mod is the number of items in the last row. A full last row counts as the width.
-            // For example, 10 items in 4 columns gives 2.
-            int wk_mod = dMotimonoLst.Count % _MotiShowWidth;
-            if (wk_mod == 0)
-                wk_mod = _MotiShowWidth;
-            // The bottom row's position on screen is at most 4, or fewer when there are fewer
-            // rows.
-            int wk_i = _MotiShowRowMax;
-            if (wk_i > 4)
-                wk_i = 4;
-            // _SelectPnl is the index of the last tile on screen. For example, with 2 items in the
-            // last row, 4 columns and 4 rows: 2 + 4*3 - 1 = 13.
-            _SelectPnl = wk_mod + _MotiShowWidth * (wk_i - 1) - 1;
-
             //移動先の左上のパネルに配置されるID
             _SelectMoti = dMotimonoLst.Count - 1;
 
             //持物パネル配置
             Motimono_Set();
+            Moti_PageScroll();
             //その前に再表示
             Moti_showUpdate();
 

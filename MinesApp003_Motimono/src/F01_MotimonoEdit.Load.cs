@@ -19,9 +19,11 @@ namespace MinesApp003_Motimono
         public static int ShowForm(MinesPub pb, dgvNyusyo nyusyo, int mode)
         {
             // ShowDialog blocks until the form closes, so RetVal is read only after a back button
-            // has set it: 0 from btnBack and 1 from btnToMenu.
+            // has set it: 0 from btnBack and 1 from btnToMenu. A constructor whose read failed has
+            // shown its message and built no tiles: the screen is not shown and RetVal stays 0.
             F01_MotimonoEdit fm = new F01_MotimonoEdit(pb, nyusyo, mode);
-            fm.ShowDialog();
+            if (fm._MotiShowLst != null)
+                fm.ShowDialog();
             return fm.RetVal;
         }
 
@@ -101,7 +103,7 @@ namespace MinesApp003_Motimono
             mKeepSyozaiLst = Pb.Get_m_keep_syozai(out Pb.Cmn.ErrTxt1, 1, "");
             // Each master-load failure logs, shows a message and returns from the constructor.
             // Every later step is then skipped, including the preset buttons, the item load and
-            // the timers, but ShowForm still shows the dialog.
+            // the timers, and ShowForm does not show the dialog.
             if (Pb.Cmn.ErrTxt1 != "")
             {
                 Pb._method = "MotiEdit_KeepSyozaiGet_Get";
@@ -454,6 +456,8 @@ namespace MinesApp003_Motimono
             }
 
             Motimono_Get();             // 持物情報取得
+            if (dMotimonoLstOrg == null)
+                return;                 // 取得失敗（メッセージ表示済み）
             Motimono_Set();             // 持物表示
 
             rdbShowInfMemo.Checked = true;          // 持物詳細表示(デフォルト) ※持物ボタンパネル表示
@@ -906,6 +910,7 @@ namespace MinesApp003_Motimono
 
             // 入所情報更新
             NyusyoInf.out_dt = outDt;
+            NyusyoInf.out_chk_staff = OutStaff;
 
             // 入退所DB情報を画面に設定
             lblOutDt.Text = outDt;
@@ -1012,7 +1017,7 @@ namespace MinesApp003_Motimono
                 Pb._method = "MotiEdit_MotimonoGet";
                 Pb.Error_Entry("", "持物データの取得に失敗しました");
 
-                // After a failed load only a message is shown, and execution continues.
+                // After a failed load the message is shown and the constructor stops.
                 CmnMsgBox.Show("持物データ取得に失敗しました。", 2, "");
             }
         }

@@ -511,9 +511,8 @@ namespace MinesApp003_Motimono
 		#region ＞＞[Function] Moti_Click
 
 		/// <summary>
-		/// Clicks on an empty picture are ignored. The tile index comes from the control name, then
-		/// the item index adds the rows above the first shown row; e.g. tile 2 with row 3 first and
-		/// 5 per row gives 2 + 2*5 = 12.
+		/// Clicks on an empty picture are ignored. The tile index comes from the control name; the
+		/// tiles are named by their index in the whole list, so it is the item index.
 		/// </summary>
 		private void moti_Click(object sender, EventArgs e)
 		{
@@ -524,7 +523,7 @@ namespace MinesApp003_Motimono
 			}
 
 			int.TryParse(pnl.Name.Replace("pic", ""), out _SelectPnl);
-			_SelectMoti = _SelectPnl + ((_MotiShowRow1 - 1) * _MotiShowWidth);
+			_SelectMoti = _SelectPnl;
 			Moti_showUpdate();
 			Moti_pnlDrawRect();
 		}

@@ -117,13 +117,11 @@ namespace MinesApp003_Motimono
                         // lists must stay parallel.
                         tempPath = retLst[i].image;
 
-                        // When the offline marker file exists, photo copying and thumbnail
-                        // creation are skipped entirely, and the rows are still added to the lists
-                        // if the inserts succeeded.
-                        if (!File.Exists(Pb.OffLineFile))
+                        // オフライン運用中は追加・編集と同じくタブレットの写し（C:\ + image。F07 がサーバへ送る）に保存
+                        string loDir = File.Exists(Pb.OffLineFile) ? "C:\\" : "";
                         {
 
-                            string sXDir = Pb.XmlDir_Motimono;
+                            string sXDir = loDir + Pb.XmlDir_Motimono;
 
                             if (Directory.Exists(sXDir))
                             {
@@ -133,7 +131,7 @@ namespace MinesApp003_Motimono
                                     Directory.CreateDirectory(yidir);
                                 }
 
-                                sXDir = txtMotiLst[i].image;
+                                sXDir = loDir + txtMotiLst[i].image;
                                 Pb.Cmn.File.FileCopy(tempPath, sXDir, out Pb.Cmn.ErrTxt1, 5, 0);    
                                 if (Pb.Cmn.ErrTxt1 != "")
                                 {
@@ -663,9 +661,12 @@ namespace MinesApp003_Motimono
 
         private void ev_AddValue2Select(String Val1, int selIdx, string id)
         {
-            // The selection is written to the ddmAddValue2 members passed to the menu.
+            // The selection is shown in ddmAddValue2 and written to ddmAddValue too, whose text
+            // AddMotimono reads as the count.
             ddmAddValue2.Text = Val1;
             ddmAddValue2Idx = selIdx;
+            ddmAddValue.Text = Val1;
+            ddmAddValueIdx = selIdx;
         }
 
         private void ev_AddValue2Deactive()

@@ -401,8 +401,15 @@ namespace MinesApp003_Motimono
         /// </summary>
         private void ev_MotiListKubunSelect(string Val1, int selIdx, string id)
         {
-            // The label and Arg are updated before connecting. If the connection fails, they keep
-            // the new choice while the grid is left as it was.
+            // Connects first: if the connection fails, the label, Arg and the grid keep the old
+            // choice.
+            int errSts = Pb.ConnectDB(0, "", "", "", "");
+            if (errSts == -1)
+            {
+                CmnProc.CmnMsgBox.Show("DB接続に失敗しました。", 2, "");
+                return;
+            }
+
             lblMotiListKubun.Text = Val1;
             ddmMotiListKubunIdx = selIdx;
             // Arg is the caller's object, so the caller can read the last chosen category after
@@ -410,11 +417,13 @@ namespace MinesApp003_Motimono
             Arg.kubun_name = Val1;
             Arg.kubun_idx = selIdx;
 
-            int errSts = Pb.ConnectDB(0, "", "", "", "");
-            if (errSts == -1) return;
-
             dgvMotiStatus.DataSource = null;
             DgvMotiStatusDt.Rows.Clear();
+            // 行が入れ替わるので、選択中のセルを解除する
+            _SelRowIdx = -1;
+            _SelNengappi = "";
+            ddmMotiStatus.Text = "";
+            pnlStatus.Enabled = false;
 
             // 日付取得
             DateTime F_DT = DateTime.Parse(NyusyoInf.in_dt);
@@ -750,10 +759,6 @@ namespace MinesApp003_Motimono
             // 画面変更を行う
             for (int i = firstRowIndex; i < endRowIndex; i++)
             {
-                // The grid value is written before the database call for that row.
-                DgvMotiStatusDt.Rows[i][_SelNengappi] = Val1;
-
-
                 //d_motistatus_list書き
                 DateTime sysTime = DateTime.Now;
 
@@ -829,7 +834,12 @@ namespace MinesApp003_Motimono
             }
             if (_IsClosed)
             {
-                Pb.DbCon.Transaction_Commit();
+                // 保存できた後に一覧へ反映する
+                if (Pb.DbCon.Transaction_Commit() == 0)
+                {
+                    for (int i = firstRowIndex; i < endRowIndex; i++)
+                        DgvMotiStatusDt.Rows[i][_SelNengappi] = Val1;
+                }
                 Pb.DisConnectDB();
             }
             else

@@ -157,8 +157,8 @@ namespace MinesApp003_Motimono
             List<d_nyusyo> nyusyos = Pb.Get_d_nyusyo(out Pb.Cmn.ErrTxt1, 1, NyusyoInf.user_id, "");
             if (Pb.Cmn.ErrTxt1 != "")
             {
-                // On a read error the constructor returns without closing, so ShowForm still shows
-                // the form, with only what was set before this point.
+                CmnMsgBox.Show("入所データ取得に失敗しました。", 2);
+                this.Close();
                 return;
             }
 
@@ -190,6 +190,8 @@ namespace MinesApp003_Motimono
             dKakoMotiLstOrg = Pb.Get_d_motimono(out Pb.Cmn.ErrTxt1, 0, nyusyos[selectIdx].user_id, nyusyos[selectIdx].nyusyo_id, "");
             if (Pb.Cmn.ErrTxt1 != "")
             {
+                CmnMsgBox.Show("前回持物データ取得に失敗しました。", 2);
+                this.Close();
                 return;
             }
             if (dKakoMotiLstOrg.Count == 0)
@@ -2043,7 +2045,7 @@ namespace MinesApp003_Motimono
         //------------------------------
         private void picMoti_Click(object sender, EventArgs e)
         {
-            if (picMoti.Image == null)
+            if (picMoti.Image == null || dKakoMotiLst.Count == 0)
             {
                 return;
             }

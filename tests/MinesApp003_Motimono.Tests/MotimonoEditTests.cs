@@ -38,6 +38,7 @@ public class MotimonoEditTests : IDisposable
             pb.DbCon.DB_Ins_and_Upd("DELETE FROM " + t + " WHERE user_id = @u", ref err, new MySqlParameter("@u", U));
         foreach (string t in new[] { "m_moti_ctgr", "m_moti_grp" })
             pb.DbCon.DB_Ins_and_Upd("DELETE FROM " + t + " WHERE moti_grp_id = 'T8G'", ref err);
+        pb.DbCon.DB_Ins_and_Upd("DROP TRIGGER IF EXISTS T8_fail", ref err);
         pb.DisConnectDB();
         foreach (string d in Directory.GetDirectories(@"MinesData/Moti", U + "_*")) Directory.Delete(d, true);
         File.Delete(@"MinesData/Preset/T8C.jpg");
@@ -148,6 +149,24 @@ public class MotimonoEditTests : IDisposable
     }
 
     [Fact]
+    public void Edit_WhenTheUpdateFails_TheListKeepsTheStoredValues()
+    {
+        AddItems(1);
+        string db = pb.setMySQL.ConInfoLst[0].Name, tokki = null;
+        try
+        {
+            Show(1, () => C<RadioButton>("rdbEditMode").Checked = true,
+                () => { C<TextBox>("txbTokki").Text = "T8メモ"; pb.DisConnectDB(); pb.setMySQL.ConInfoLst[0].Name = "T8_no_such_db"; },
+                Later(() => Ui.Click(Fm, "btnApply")), () => Ui.Answer("はい"), () => Ui.Answer("OK"),
+                () => tokki = C<List<d_motimono>>("dMotimonoLst").Single().tokki);
+        }
+        finally { pb.setMySQL.ConInfoLst[0].Name = db; }
+
+        Assert.Equal("", tokki);
+        Assert.Equal("", Items().Single().tokki);
+    }
+
+    [Fact]
     public void Delete_RemovesRowAndPicture()
     {
         var m = AddItems(1).Single();
@@ -174,7 +193,11 @@ public class MotimonoEditTests : IDisposable
     [Fact]
     public void Discharge_SetsTheStaysOutDate_FoundByTheOutDateSearch()
     {
-        Show(2, () => Assert.True(C<Button>("btnTaisyo").Visible), Later(() => Ui.Click(Fm, "btnTaisyo")), () => Ui.Answer("はい"));
+        string printed = null;
+        Show(2, () => Assert.True(C<Button>("btnTaisyo").Visible), Later(() => Ui.Click(Fm, "btnTaisyo")), () => Ui.Answer("はい"),
+            () => printed = C<dgvNyusyo>("NyusyoInf").out_chk_staff);    // 印刷に渡る送出スタッフ
+
+        Assert.Equal(pb.loginStaff.staff_id, printed);
 
         var d = pb.Get_d_nyusyo(out string err, 1, U, N).Single();
         Assert.Matches(@"^\d{4}/\d{2}/\d{2} \d{2}:\d{2}:\d{2}$", d.out_dt);
@@ -199,6 +222,26 @@ public class MotimonoEditTests : IDisposable
     }
 
     [Fact]
+    public void PageDownRow_ThenATapOnTheTopLeftTile_SelectsThatItem()
+    {
+        AddItems(18);
+        string top = null, tapped = null, chosen = null;
+        Show(1, () => C<RadioButton>("rdbEditMode").Checked = true,
+            () => Ui.Click(Fm, "btnPageDownRow"),
+            () =>
+            {
+                var p = C<Panel>("pnlMoti");
+                top = p.Controls.Cast<Control>().Where(c => c.Name.StartsWith("pnl") && c.Top + p.Top >= 0).OrderBy(c => c.Top).ThenBy(c => c.Left).First().Name;
+                Tile(top.Replace("pnl", "pic"));
+                tapped = C<List<d_motimono>>("dMotimonoLst")[int.Parse(top.Substring(3))].moti_id;
+                chosen = C<string>("_MotiId");
+            });
+
+        Assert.Equal("pnl4", top);      // 行 2 ～ 5 が見えている
+        Assert.Equal(tapped, chosen);
+    }
+
+    [Fact]
     public void PhotoZoom_CheckButtonChecksTheItem()
     {
         AddItems(1);
@@ -210,22 +253,42 @@ public class MotimonoEditTests : IDisposable
         Assert.Equal("○", Items().Single().chk_flg);
     }
 
+    void Sql(string sql)
+    {
+        string err = "";
+        pb.ConnectDB();
+        pb.DbCon.DB_Ins_and_Upd(sql, ref err);
+        pb.DisConnectDB();
+        Assert.Equal("", err);
+    }
+
     [Fact]
-    public void StatusList_SavesADaysStatus()
+    public void StatusList_SavesADaysStatus_AFailedSaveLeavesTheGridBlank()
     {
         var m = AddItems(1).Single();
         pb.Options.V7OPT0009 = true;
-        string day = DateTime.Now.ToString("yyyy/MM/dd");
+        string day = DateTime.Now.ToString("yyyy/MM/dd"), afterFail = null;
+        F04_MotiStatusList f4 = null;
+        System.Data.DataTable dt = null;
+        Sql("CREATE TRIGGER T8_fail BEFORE INSERT ON d_moti_status_list FOR EACH ROW SIGNAL SQLSTATE '45000'");
         Show(1, () => Assert.True(C<Button>("btnStatusList").Visible), Later(() => Ui.Click(Fm, "btnStatusList")),
             () =>
             {
-                var f4 = Ui.Find<F04_MotiStatusList>();
-                var dt = Ui.Ctl<System.Data.DataTable>(f4, "DgvMotiStatusDt");
+                f4 = Ui.Find<F04_MotiStatusList>();
+                dt = Ui.Ctl<System.Data.DataTable>(f4, "DgvMotiStatusDt");
                 Ui.Call(f4, "dgvMotiStatus_CellClick", null, new DataGridViewCellEventArgs(dt.Columns.IndexOf(day), 0));
+                f4.BeginInvoke((Action)(() => Ui.Call(f4, "ev_MotiStatusSelect", "紛失", 0, "")));    // 登録失敗
+            },
+            () => Ui.Answer("OK"),
+            () =>
+            {
+                afterFail = dt.Rows[0][day].ToString();
+                Sql("DROP TRIGGER T8_fail");
                 Ui.Call(f4, "ev_MotiStatusSelect", "紛失", 0, "");
                 f4.Close();
             });
 
+        Assert.Equal("", afterFail);
         var st = pb.Get_d_moti_status_list(out string err, 1, U, N, m.moti_id, day).Single();
         Assert.Equal("MS01", st.moti_status);
     }

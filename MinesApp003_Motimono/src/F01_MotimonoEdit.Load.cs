@@ -20,10 +20,13 @@ namespace MinesApp003_Motimono
         {
             // ShowDialog blocks until the form closes, so RetVal is read only after a back button
             // has set it: 0 from btnBack and 1 from btnToMenu. A constructor whose read failed has
-            // shown its message and built no tiles: the screen is not shown and RetVal stays 0.
+            // shown its message and built no tiles: the screen is not shown, the caller's splash is
+            // stopped as Shown would, and RetVal stays 0.
             F01_MotimonoEdit fm = new F01_MotimonoEdit(pb, nyusyo, mode);
             if (fm._MotiShowLst != null)
                 fm.ShowDialog();
+            else
+                pb.Cmn.SplashStop2();
             return fm.RetVal;
         }
 

@@ -224,7 +224,6 @@ namespace MinesApp003_Motimono {
             Moti_pnlDrawRect();
         }
 
-
         /// <summary>
         /// 先頭ページへ
         /// </summary>

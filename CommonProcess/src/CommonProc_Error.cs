@@ -1068,9 +1068,7 @@ namespace CommonProcess
         {
             try
             {
-                // This returns an empty string whenever ErrorList is empty, even when err itself
-                // holds an entry.
-                if (this.ErrorList.Count == 0)
+                if (err.Length == 0)
                 {
                     return "";
                 }

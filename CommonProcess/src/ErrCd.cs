@@ -43,7 +43,7 @@ namespace CommonProcess
         public static string E3_2_W_DIRECTORY_NOTFOUND          = "E3_2_W_DIRECTORY_NOTFOUND";
         public static string E3_3_W_DUPLICATION_ENTRY           = "E3_3_W_DUPLICATION_ENTRY";
         public static string E3_4_W_File_DeleteFailed           = "E3_4_W_File_DeleteFailed";
-        public static string E3_5_W_File_MoveFailed             = "E3_4_W_File_MoveFailed";
+        public static string E3_5_W_File_MoveFailed             = "E3_5_W_File_MoveFailed";
         public static string E3_6_W_File_CopyFailed             = "E3_6_W_File_CopyFailed";
         public static string E3_7_W_InspectMaster_None          = "E3_7_W_InspectMaster_None";
         public static string E3_8_W_DriveCheck                  = "E3_8_W_DriveCheck";
@@ -66,7 +66,7 @@ namespace CommonProcess
         public static string E6_1_E_KISHU_BREAK                 = "E6_1_E_KISHU_BREAK";
         public static string E6_2_E_KISHU_FAILED                = "E6_2_E_KISHU_FAILED";
         public static string E6_3_E_KISHU_ERROR                 = "E6_3_E_KISHU_ERROR";
-        public static string E6_4_E_KISHU_INVAILD               = "E6_4_KISHU_INVAILD";
+        public static string E6_4_E_KISHU_INVAILD               = "E6_4_E_KISHU_INVAILD";
         public static string E6_5_E_DTUpdate                    = "E6_5_E_DTUpdate";
 
         // E7 カメラ系

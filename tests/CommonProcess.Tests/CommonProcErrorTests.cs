@@ -26,6 +26,14 @@ public class CommonProcErrorTests
     }
 
     [Fact]
+    public void GetShowErrorMessage_FormatsEntryPassedInWhenErrorListIsEmpty()
+    {
+        var err = new CommonProc_Error();
+        Assert.Contains("保存先ドライブ[D]の容量が500MBよりも少なくなっています",
+            err.GetShowErrorMessage(new[] { ErrCd.E3_8_W_DriveCheck, "D", "500", "120" }));
+    }
+
+    [Fact]
     public void StackList_MovesToErrorListOnlyWhenAsked()
     {
         var err = new CommonProc_Error();

@@ -431,9 +431,7 @@ namespace Mines_Master
                     {
                         //画像保存先フォルダチェック
                         string imagePath;
-                        // The share is judged reachable when the svDataPicStaff folder exists. The
-                        // copy itself goes to the path stored in image.
-                        imagePath = string.Format(@"\\{0}\", Pb.setSys.SvrIP) + Pb.svDataPicStaff;
+                        imagePath = string.Format(@"\\{0}\", Pb.setSys.SvrIP) + Pb.svDataPicPreset;
                         if (System.IO.Directory.Exists(imagePath))
                         {
                             //サーバ側の蓄積フォルダにコピー

@@ -388,7 +388,7 @@ namespace Mines_Master
                 mMotiCtgr.image = Pb.svDataPicPreset + @"\" + mMotiCtgr.moti_grp_id + "_" + mMotiCtgr.moti_ctgr_id + ".jpg";
                 mMotiCtgr.upd_dt = NowDt.ToString();
                 mMotiCtgr.upd_staff = lblStaff.Text;
-                mMotiCtgr.upd_pgm = "MMotiGrp_Edit";
+                mMotiCtgr.upd_pgm = "MMotiCtgr_Edit";
                 mMotiCtgr.upd_terminal = Pb.setSys.TabletId;
                 mMotiCtgr.proc_flg = "";
                 mMotiCtgr.data_flg = "";
@@ -397,9 +397,9 @@ namespace Mines_Master
                 Pb.Upd_m_moti_ctgr(mMotiCtgr, out Pb.Cmn.ErrTxt1);
                 if (Pb.Cmn.ErrTxt1 != "")
                 {
-                    Pb._method = "MMotiGrp_Edit_Apply_DBUPD";
+                    Pb._method = "MMotiCtgr_Edit_Apply_DBUPD";
                     Pb.Error_Entry("", Pb.Cmn.ErrTxt1);
-                    CmnMsgBox.Show("持物グループの更新に失敗しました。\r\nデータベース登録に失敗しました。", 2);
+                    CmnMsgBox.Show("持物カテゴリの更新に失敗しました。\r\nデータベース登録に失敗しました。", 2);
                     DbAddUpd = false;
                 }
             }

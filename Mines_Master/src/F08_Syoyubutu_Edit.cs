@@ -1523,7 +1523,7 @@ namespace Mines_Master
                 }
                 data.upd_dt = dtNow.ToString();
                 data.upd_staff = lblStaff.Text;
-                data.upd_pgm = "MKeepSyozai_Edit";
+                data.upd_pgm = "MSyoyu_Edit";
                 data.upd_terminal = Pb.setSys.TabletId;
                 data.proc_flg = "";
                 data.data_flg = "";
@@ -1531,9 +1531,9 @@ namespace Mines_Master
                 Pb.Upd_m_syoyu(data, out Pb.Cmn.ErrTxt1, false);
                 if (Pb.Cmn.ErrTxt1 != "")
                 {
-                    Pb._method = "MKeepSyozai_Edit_Apply_DBUPD";
+                    Pb._method = "MSyoyu_Edit_Apply_DBUPD";
                     Pb.Error_Entry("", Pb.Cmn.ErrTxt1);
-                    CmnMsgBox.Show("預かり品所在の更新に失敗しました。\r\nデータベース登録に失敗しました。");
+                    CmnMsgBox.Show("所有物の更新に失敗しました。\r\nデータベース登録に失敗しました。");
                     OKFlg = false;
                 }
             }

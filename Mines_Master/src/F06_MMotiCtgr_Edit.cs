@@ -472,7 +472,14 @@ namespace Mines_Master
                 if (imgCopy)
                 {
                     //トランザクションコミット
-                    Pb.DbCon.Transaction_Commit();
+                    if (Pb.DbCon.Transaction_Commit() == -1)
+                    {
+                        Pb._method = "MMotiCtgr_Apply_COMMIT";
+                        Pb.Error_Entry("", "コミットに失敗しました。");
+                        CmnMsgBox.Show("持物カテゴリの登録に失敗しました。\r\nデータベース登録に失敗しました。", 2);
+                        Pb.DisConnectDB();
+                        return;
+                    }
                     Pb.DisConnectDB();
                     this.Close();
                     return;

@@ -635,8 +635,14 @@ namespace Mines_Master
             if (OkFlg) {
                 if (CommitFlg) {
                     // コミット
-                    Pb.DbCon.Transaction_Commit();
+                    ret = Pb.DbCon.Transaction_Commit();
                     Pb.DisConnectDB();
+                    if (ret == -1) {
+                        Pb._method = "MKeepSyozai_Apply_COMMIT";
+                        Pb.Error_Entry("", "コミットに失敗しました。");
+                        CmnMsgBox.Show("預かり品所在の登録に失敗しました。\r\nデータベース登録に失敗しました。", 2, "");
+                        return;
+                    }
                     // The form closes only after a successful commit. On failure it stays open
                     // with the entered values so the user can try again.
                     this.Close();

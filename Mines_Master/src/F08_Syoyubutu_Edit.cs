@@ -1620,7 +1620,14 @@ namespace Mines_Master
             {
                 if (OKFlg2)
                 {
-                    Pb.DbCon.Transaction_Commit();
+                    if (Pb.DbCon.Transaction_Commit() == -1)
+                    {
+                        Pb._method = "MSyoyu_Apply_COMMIT";
+                        Pb.Error_Entry("", "コミットに失敗しました。");
+                        CmnMsgBox.Show("所有物の登録に失敗しました。\r\nデータベース登録に失敗しました。");
+                        Pb.DisConnectDB();
+                        return;
+                    }
                     Pb.DisConnectDB();
 
 

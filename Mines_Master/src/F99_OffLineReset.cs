@@ -628,15 +628,14 @@ namespace Mines_Master
 					IsNml = false;
 				}
 			}
-			// All selected users are cleared together or none are.
-			if (!IsNml)
+			// All selected users are cleared together or none are. A failed commit is rolled back
+			// by Transaction_Commit itself, so the rollback here then does nothing.
+			if (!IsNml || Pb.DbCon.Transaction_Commit() == -1)
 			{
 				Pb.DbCon.Transaction_Rollback();
 				CmnMsgBox.Show("作業状態の解除に失敗しました。", CmnMsgBoxBtn.OK, "");
 				return;
 			}
-
-			Pb.DbCon.Transaction_Commit();
 			// Reloads the list so the grid shows the lock state after the commit.
 			this.btnShowUpd_Click(null, EventArgs.Empty);
 			CmnMsgBox.Show("作業状態を解除しました。", CmnMsgBoxBtn.OK, "");

@@ -131,17 +131,29 @@ public class MasterTests : IDisposable
         Assert.Equal(File.ReadAllBytes(F(pb.bmpUnkMonoPath)), File.ReadAllBytes(Path.Combine(share, "Preset", "TMG_" + c.moti_ctgr_id + ".jpg")));
     }
 
-    [Fact]
-    public void KeepSyozai_AddsPlaceAndRefusesSameName()
+    /// <summary>接続文字列の commandinterceptors に付けると、その接続の COMMIT が失敗する（Transaction_Commit は -1）</summary>
+    public class CommitFails : MySql.Data.MySqlClient.BaseCommandInterceptor
     {
-        bool refused = false;
+        public override bool ExecuteNonQuery(string sql, ref int returnValue) => sql == "COMMIT" ? throw new InvalidOperationException("COMMIT refused") : false;
+    }
+
+    [Fact]
+    public void KeepSyozai_StaysOpenWhenCommitFailsThenAddsPlaceAndRefusesSameName()
+    {
+        bool failed = false, refused = false;
+        string db = pb.setMySQL.ConInfoLst[0].Name;
+        pb.setMySQL.ConInfoLst[0].Name = db + ";commandinterceptors=MasterTests+CommitFails, Mines_Master.Tests";
         Action[] add = Steps(
             Do(() => { var f = Ui.Find<F07_MKeepSyozai_Edit>(); C<TextBox>(f, "txbSyozaiName").Text = "TM金庫"; C<TextBox>(f, "txbSyozaiName2").Text = "TM"; }),
             Open(() => Ui.Click(Ui.Find<F07_MKeepSyozai_Edit>(), "btnApply")));
-        Ui.Drive(() => { F07_MKeepSyozai_Edit.ShowForm(pb); return 0; }, Steps(add, Do(() => Ui.Answer("はい"))));
+        // コミット失敗では画面が残り、入力のまま登録し直せる
+        Ui.Drive(() => { F07_MKeepSyozai_Edit.ShowForm(pb); return 0; }, Steps(add, Answer("はい"),
+            Do(() => failed = Says("預かり品所在の登録に失敗しました")), Answer("OK"), Do(() => pb.setMySQL.ConInfoLst[0].Name = db),
+            Open(() => Ui.Click(Ui.Find<F07_MKeepSyozai_Edit>(), "btnApply")), Do(() => Ui.Answer("はい"))));
         Ui.Drive(() => { F07_MKeepSyozai_Edit.ShowForm(pb); return 0; },
             Steps(add, Do(() => refused = Says("所在名[TM金庫]は既に登録されています")), Answer("OK"), Do(() => Ui.Find<F07_MKeepSyozai_Edit>())));
 
+        Assert.True(failed);
         Assert.True(refused);
         Assert.Single(pb.Get_m_keep_syozai(out string err, 0).Where(k => k.syozai_name == "TM金庫"));
     }

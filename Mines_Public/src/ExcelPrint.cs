@@ -275,6 +275,7 @@ namespace Mines_Public
 
                         //持ち物の印刷
                         data = pInf.lstPrint[motiIdx].moti_name;
+                        if (data == "未選択") data = "";
                         DataInCell(sRow, 4, data);
 
                         //特記事項印刷
@@ -396,6 +397,7 @@ namespace Mines_Public
 
                                 //持ち物の印刷
                                 data = pInf.lstPrint[motiIdx].moti_name;
+                                if (data == "未選択") data = "";
                                 DataInCell(sRow, 4, data);
 
                                 //特記事項印刷
@@ -668,6 +670,7 @@ namespace Mines_Public
 
                             //持ち物の印刷
                             data = pInf.lstPrint[motiIdx].moti_name;
+                            if (data == "未選択") data = "";
                             DataInCell(sRow, sCol - 6, data);
 
                             //特記事項印刷
@@ -807,6 +810,7 @@ namespace Mines_Public
 
                                     //持ち物の印刷
                                     data = pInf.lstPrint[motiIdx].moti_name;
+                                    if (data == "未選択") data = "";
                                     DataInCell(sRow, sCol - 6, data);
 
                                     //特記事項印刷
@@ -995,6 +999,7 @@ namespace Mines_Public
 
                     //持ち物の印刷
                     data = pInf.lstPrint[siteiLst[0]].moti_name;
+                    if (data == "未選択") data = "";
                     DataInCell(16, 3, data);
 
                     //特記事項印刷
@@ -1104,6 +1109,7 @@ namespace Mines_Public
 
                             //持ち物の印刷
                             data = pInf.lstPrint[siteiLst[i]].moti_name;
+                            if (data == "未選択") data = "";
                             DataInCell(16, 3, data);
 
                             //特記事項印刷

@@ -388,7 +388,7 @@ namespace Mines_Master
                 mMotiCtgr.image = Pb.svDataPicPreset + @"\" + mMotiCtgr.moti_grp_id + "_" + mMotiCtgr.moti_ctgr_id + ".jpg";
                 mMotiCtgr.upd_dt = NowDt.ToString();
                 mMotiCtgr.upd_staff = lblStaff.Text;
-                mMotiCtgr.upd_pgm = "MMotiGrp_Edit";
+                mMotiCtgr.upd_pgm = "MMotiCtgr_Edit";
                 mMotiCtgr.upd_terminal = Pb.setSys.TabletId;
                 mMotiCtgr.proc_flg = "";
                 mMotiCtgr.data_flg = "";
@@ -397,9 +397,9 @@ namespace Mines_Master
                 Pb.Upd_m_moti_ctgr(mMotiCtgr, out Pb.Cmn.ErrTxt1);
                 if (Pb.Cmn.ErrTxt1 != "")
                 {
-                    Pb._method = "MMotiGrp_Edit_Apply_DBUPD";
+                    Pb._method = "MMotiCtgr_Edit_Apply_DBUPD";
                     Pb.Error_Entry("", Pb.Cmn.ErrTxt1);
-                    CmnMsgBox.Show("持物グループの更新に失敗しました。\r\nデータベース登録に失敗しました。", 2);
+                    CmnMsgBox.Show("持物カテゴリの更新に失敗しました。\r\nデータベース登録に失敗しました。", 2);
                     DbAddUpd = false;
                 }
             }
@@ -431,9 +431,7 @@ namespace Mines_Master
                     {
                         //画像保存先フォルダチェック
                         string imagePath;
-                        // The share is judged reachable when the svDataPicStaff folder exists. The
-                        // copy itself goes to the path stored in image.
-                        imagePath = string.Format(@"\\{0}\", Pb.setSys.SvrIP) + Pb.svDataPicStaff;
+                        imagePath = string.Format(@"\\{0}\", Pb.setSys.SvrIP) + Pb.svDataPicPreset;
                         if (System.IO.Directory.Exists(imagePath))
                         {
                             //サーバ側の蓄積フォルダにコピー
@@ -474,7 +472,14 @@ namespace Mines_Master
                 if (imgCopy)
                 {
                     //トランザクションコミット
-                    Pb.DbCon.Transaction_Commit();
+                    if (Pb.DbCon.Transaction_Commit() == -1)
+                    {
+                        Pb._method = "MMotiCtgr_Apply_COMMIT";
+                        Pb.Error_Entry("", "コミットに失敗しました。");
+                        CmnMsgBox.Show("持物カテゴリの登録に失敗しました。\r\nデータベース登録に失敗しました。", 2);
+                        Pb.DisConnectDB();
+                        return;
+                    }
                     Pb.DisConnectDB();
                     this.Close();
                     return;

@@ -374,8 +374,9 @@ namespace MinesApp001_Main
             //入所者マスターの最新化
             for (int i = 0; i < local_d_nyusyoLst.Count; i++)
             {
-                // Admissions of users in noSendUserLst are neither deleted nor re-inserted on the
-                // server.
+                // Rows of users in noSendUserLst are neither deleted nor re-inserted on the server,
+                // here and in every table below (schedule, belongings, care records and their
+                // items, status list, taldanor and kityo check).
                 bool flg = true;
                 for (int j = 0; j < noSendUserLst.Count; j++)
                 {
@@ -439,6 +440,11 @@ namespace MinesApp001_Main
             for (int i = 0; i < local_d_nyusyo_scheLst.Count; i++)
             {
                 d_nyusyo_sche wk = local_d_nyusyo_scheLst[i];
+
+                if (noSendUserLst.Exists(u => u.user_id == wk.user_id))
+                {
+                    continue;
+                }
 
                 if (taiki == true)
                 {
@@ -539,6 +545,11 @@ namespace MinesApp001_Main
             {
                 d_kaigokiroku wk = local_d_kaigokirokuLst[i];
 
+                if (noSendUserLst.Exists(u => u.user_id == wk.user_id))
+                {
+                    continue;
+                }
+
                 if (taiki == true)
                 {
                     //キャンセル待ち
@@ -572,6 +583,11 @@ namespace MinesApp001_Main
             for (int i = 0; i < local_d_kaigokiroku_itemLst.Count; i++)
             {
                 d_kaigokiroku_item wk = local_d_kaigokiroku_itemLst[i];
+
+                if (noSendUserLst.Exists(u => u.user_id == wk.user_id))
+                {
+                    continue;
+                }
 
                 if (taiki == true)
                 {
@@ -608,6 +624,11 @@ namespace MinesApp001_Main
             {
                 d_moti_status_list wk = local_d_moti_status_listLst[i];
 
+                if (noSendUserLst.Exists(u => u.user_id == wk.user_id))
+                {
+                    continue;
+                }
+
                 if (taiki == true)
                 {
                     //キャンセル待ち
@@ -643,6 +664,11 @@ namespace MinesApp001_Main
             {
                 d_taldanor_nishi wk = local_d_taldanor_nisiLst[i];
 
+                if (noSendUserLst.Exists(u => u.user_id == wk.user_id))
+                {
+                    continue;
+                }
+
                 if (taiki == true)
                 {
                     //キャンセル待ち
@@ -676,6 +702,11 @@ namespace MinesApp001_Main
             for (int i = 0; i < local_d_taldanor_roominfoLst.Count; i++)
             {
                 d_taldanor_roominfo wk = local_d_taldanor_roominfoLst[i];
+
+                if (noSendUserLst.Exists(u => u.user_id == wk.user_id))
+                {
+                    continue;
+                }
 
                 if (taiki == true)
                 {
@@ -711,6 +742,11 @@ namespace MinesApp001_Main
             for (int i = 0; i < local_d_kityo_checkLst.Count; i++)
             {
                 d_kityo_check wk = local_d_kityo_checkLst[i];
+
+                if (noSendUserLst.Exists(u => u.user_id == wk.user_id))
+                {
+                    continue;
+                }
 
                 if (taiki == true)
                 {

@@ -34,7 +34,7 @@ public class MainTests : IDisposable
         foreach (bool jisin in new[] { false, true })
         {
             if (jisin) pb.ConnectDB_Jisin(); else pb.ConnectDB();
-            foreach (string t in new[] { "d_motimono", "d_nyusyo_sche", "d_nyusyo", "m_user" })
+            foreach (string t in new[] { "d_moti_status_list", "d_motimono", "d_nyusyo_sche", "d_nyusyo", "m_user" })
                 pb.DbCon.DB_Ins_and_Upd("DELETE FROM " + t + @" WHERE user_id LIKE 'T6\_%'", ref err);
             pb.DbCon.DB_Ins_and_Upd(@"DELETE FROM m_staff WHERE staff_id LIKE 'T6\_%'", ref err);
             pb.DisConnectDB();
@@ -249,15 +249,22 @@ public class MainTests : IDisposable
         File.Copy("pic/Unknown.jpg", Share + Img, true);
         var item = new d_motimono { user_id = U, nyusyo_id = N, moti_id = N + "M", moti_name = "T6", image = Img };
         pb.Ins_d_motimono(item, out err);
+        var status = new d_moti_status_list { user_id = U, nyusyo_id = N, moti_id = N + "M", nengappi = "2026/01/01", moti_status = "T6前" };
+        pb.Ins_d_moti_status_list(status, out err);
         pb.DisConnectDB();
+        string outPlan = DateTime.Today.AddDays(3).ToString("yyyy/MM/dd 10:00:00");
         var steps = GetOffline();
-        // オフライン中にマスタで作業状態が解除され、サーバで持物が足された
+        // オフライン中にマスタで作業状態が解除され、サーバで持物が足され、退所予定日と持物状況が変わった
         steps.Add(() => { pb.ConnectDB(); pb.Upd_m_user(new m_User { user_id = U, proc_flg = "" }, out err);
-                          item.moti_id = N + "S"; pb.Ins_d_motimono(item, out err); pb.DisConnectDB(); });
+                          item.moti_id = N + "S"; pb.Ins_d_motimono(item, out err);
+                          pb.Upd_d_nyusyo_sche(new d_nyusyo_sche { user_id = U, nyusyo_id = N, out_plan = outPlan }, out err);
+                          status.moti_status = "T6後"; pb.Upd_d_moti_status_list(status, out err); pb.DisConnectDB(); });
         Ui.Drive(() => Start(pb), steps.Concat(SendOffline()).ToArray());
 
         Assert.Contains("以下の利用者のデータ送信を行いませんでした。", boxText);
         Assert.Equal(new[] { N + "M", N + "S" }, pb.Get_d_motimono(out err, 1, U, N, "").Select(m => m.moti_id).OrderBy(x => x));
+        Assert.Equal(outPlan, pb.Get_d_nyusyo_sche(out err, 1, U, N).Single().out_plan);
+        Assert.Equal("T6後", pb.Get_d_moti_status_list(out err, 1, U, N).Single().moti_status);
     }
 
     [Fact]

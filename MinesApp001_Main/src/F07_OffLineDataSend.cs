@@ -801,6 +801,7 @@ namespace MinesApp001_Main
             string loPath = "C:\\";
             // File work is outside the database transaction. A later failure or cancel rolls back
             // the rows but leaves copied or deleted files on the share.
+            HashSet<string> clrDirLst = new HashSet<string>();
             for (int i = 0; i < local_d_motimonoLst.Count; i++)
             {
                 bool flg = true;
@@ -825,9 +826,9 @@ namespace MinesApp001_Main
                 
                 //上位のフォルダーの確認
                 string fromDir = Pb.Cmn.File.GetDirectory_FromFilePath(from, out Pb.Cmn.ErrTxt1);
-                // The share directory is emptied only for the row at index 0, and only when that
-                // row is not skipped. Other rows' directories are never cleared.
-                if (i == 0 && System.IO.Directory.Exists(fromDir))
+                // Each sent stay's share directory is emptied once, before its first photo is
+                // copied, so it ends up holding the tablet's photos and thumbnails only.
+                if (clrDirLst.Add(fromDir) && System.IO.Directory.Exists(fromDir))
                 {
                     //フォルダーのデータ取得
                     string[] dataLst = Pb.Cmn.File.GetFiles_FromDirectory(fromDir, out Pb.Cmn.ErrTxt1);
@@ -867,6 +868,20 @@ namespace MinesApp001_Main
                     comp = false;
                     err = Pb.Cmn.ErrTxt1;
                     return;
+                }
+
+                //サムネイルのコピー（タブレットにある場合）
+                string toTmb = Pb.Cmn.File.GetNoExtension_FromFile(to, out Pb.Cmn.ErrTxt1) + "_tmb.jpg";
+                if (System.IO.File.Exists(toTmb))
+                {
+                    Pb.Cmn.File.FileCopy(toTmb, Pb.Cmn.File.GetNoExtension_FromFile(from, out Pb.Cmn.ErrTxt1) + "_tmb.jpg", out Pb.Cmn.ErrTxt1);
+                    if (Pb.Cmn.ErrTxt1 != "")
+                    {
+                        process = string.Format("4-2-{0}", i);
+                        comp = false;
+                        err = Pb.Cmn.ErrTxt1;
+                        return;
+                    }
                 }
             }
 

@@ -1082,7 +1082,14 @@ namespace MinesApp001_Main
 
                     //持物の削除
                     List<d_motimono> dmLst = Pb.Get_d_motimono(out Pb.Cmn.ErrTxt1, 1, dnLst.user_id, dnLst.nyusyo_id, "");
-                    if (!(dmLst == null || dmLst.Count == 0))
+                    if (Pb.Cmn.ErrTxt1 != "")
+                    {
+                        Pb._method = "NyusyoDel_Apply_MotiGet";
+                        Pb.Error_Entry("", Pb.Cmn.ErrTxt1);
+                        CmnMsgBox.Show("入所データの削除に失敗しました。\r\n持物データの取得に失敗しました", 2, "");
+                        flgMoti = false;
+                    }
+                    else if (!(dmLst == null || dmLst.Count == 0))
                     {
                         for (int i = 0; i < dmLst.Count; i++)
                         {
@@ -1098,15 +1105,18 @@ namespace MinesApp001_Main
                         }
                     }
 
-                    // The stay row is deleted even if a belongings row failed above. flgMoti only
-                    // stops the image folder removal below.
-                    Pb.Del_d_nyusyo(dnLst.user_id, dnLst.nyusyo_id, out Pb.Cmn.ErrTxt1);
-                    if (Pb.Cmn.ErrTxt1 != "")
+                    // When a belongings row could not be read or deleted above, the stay row and
+                    // the image folder are kept.
+                    if (flgMoti)
                     {
-                        Pb._method = "NyusyoDel_Apply_DBDEL";
-                        Pb.Error_Entry("", Pb.Cmn.ErrTxt1);
-                        CmnMsgBox.Show("入所データの削除に失敗しました。\r\nデータベース登録に失敗しました。", 2, "");
-                        flgEnd = false;
+                        Pb.Del_d_nyusyo(dnLst.user_id, dnLst.nyusyo_id, out Pb.Cmn.ErrTxt1);
+                        if (Pb.Cmn.ErrTxt1 != "")
+                        {
+                            Pb._method = "NyusyoDel_Apply_DBDEL";
+                            Pb.Error_Entry("", Pb.Cmn.ErrTxt1);
+                            CmnMsgBox.Show("入所データの削除に失敗しました。\r\nデータベース登録に失敗しました。", 2, "");
+                            flgEnd = false;
+                        }
                     }
 
                     if (flgEnd)

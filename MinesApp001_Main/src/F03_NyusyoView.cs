@@ -349,6 +349,11 @@ namespace MinesApp001_Main
                 Pb._method = "NyusyoView_Get_m_staff";
                 Pb.Error_Entry("", "スタッフ取得に失敗");
                 CmnMsgBox.Show("スタッフリストの取得に失敗しました。", 2, "");
+                if (ddmSStaffLst == null)
+                {
+                    ddmSStaffLst = new List<string>();
+                    ddmSStaffIdLst = new List<string>();
+                }
                 return;
             }
             //DB切断

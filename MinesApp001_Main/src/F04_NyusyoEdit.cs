@@ -313,7 +313,7 @@ namespace MinesApp001_Main
                 Pb.Error_Entry("", Pb.Cmn.ErrTxt1);
 
                 CmnProc.CmnMsgBox.Show("予定データの更新に失敗しました。\r\nデータベース登録に失敗しました。", 2);
-
+                return;
             }
 
             this.Close();

@@ -269,6 +269,7 @@ namespace MinesApp001_Main
             dn.in_dt = ins.in_dt;
             dn.out_plan = sche.out_plan;
             dn.out_dt = "";
+            dn.in_chk_staff = ins.in_chk_staff;
             dn.user_name = ddmUser.Text;
             dn.tokki = ins.tokki;
             dn.sougei = ins.sougei;

@@ -374,8 +374,9 @@ namespace MinesApp001_Main
             //入所者マスターの最新化
             for (int i = 0; i < local_d_nyusyoLst.Count; i++)
             {
-                // Admissions of users in noSendUserLst are neither deleted nor re-inserted on the
-                // server.
+                // Rows of users in noSendUserLst are neither deleted nor re-inserted on the server,
+                // here and in every table below (schedule, belongings, care records and their
+                // items, status list, taldanor and kityo check).
                 bool flg = true;
                 for (int j = 0; j < noSendUserLst.Count; j++)
                 {
@@ -439,6 +440,11 @@ namespace MinesApp001_Main
             for (int i = 0; i < local_d_nyusyo_scheLst.Count; i++)
             {
                 d_nyusyo_sche wk = local_d_nyusyo_scheLst[i];
+
+                if (noSendUserLst.Exists(u => u.user_id == wk.user_id))
+                {
+                    continue;
+                }
 
                 if (taiki == true)
                 {
@@ -539,6 +545,11 @@ namespace MinesApp001_Main
             {
                 d_kaigokiroku wk = local_d_kaigokirokuLst[i];
 
+                if (noSendUserLst.Exists(u => u.user_id == wk.user_id))
+                {
+                    continue;
+                }
+
                 if (taiki == true)
                 {
                     //キャンセル待ち
@@ -572,6 +583,11 @@ namespace MinesApp001_Main
             for (int i = 0; i < local_d_kaigokiroku_itemLst.Count; i++)
             {
                 d_kaigokiroku_item wk = local_d_kaigokiroku_itemLst[i];
+
+                if (noSendUserLst.Exists(u => u.user_id == wk.user_id))
+                {
+                    continue;
+                }
 
                 if (taiki == true)
                 {
@@ -608,6 +624,11 @@ namespace MinesApp001_Main
             {
                 d_moti_status_list wk = local_d_moti_status_listLst[i];
 
+                if (noSendUserLst.Exists(u => u.user_id == wk.user_id))
+                {
+                    continue;
+                }
+
                 if (taiki == true)
                 {
                     //キャンセル待ち
@@ -643,6 +664,11 @@ namespace MinesApp001_Main
             {
                 d_taldanor_nishi wk = local_d_taldanor_nisiLst[i];
 
+                if (noSendUserLst.Exists(u => u.user_id == wk.user_id))
+                {
+                    continue;
+                }
+
                 if (taiki == true)
                 {
                     //キャンセル待ち
@@ -676,6 +702,11 @@ namespace MinesApp001_Main
             for (int i = 0; i < local_d_taldanor_roominfoLst.Count; i++)
             {
                 d_taldanor_roominfo wk = local_d_taldanor_roominfoLst[i];
+
+                if (noSendUserLst.Exists(u => u.user_id == wk.user_id))
+                {
+                    continue;
+                }
 
                 if (taiki == true)
                 {
@@ -711,6 +742,11 @@ namespace MinesApp001_Main
             for (int i = 0; i < local_d_kityo_checkLst.Count; i++)
             {
                 d_kityo_check wk = local_d_kityo_checkLst[i];
+
+                if (noSendUserLst.Exists(u => u.user_id == wk.user_id))
+                {
+                    continue;
+                }
 
                 if (taiki == true)
                 {
@@ -765,6 +801,7 @@ namespace MinesApp001_Main
             string loPath = "C:\\";
             // File work is outside the database transaction. A later failure or cancel rolls back
             // the rows but leaves copied or deleted files on the share.
+            HashSet<string> clrDirLst = new HashSet<string>();
             for (int i = 0; i < local_d_motimonoLst.Count; i++)
             {
                 bool flg = true;
@@ -789,9 +826,9 @@ namespace MinesApp001_Main
                 
                 //上位のフォルダーの確認
                 string fromDir = Pb.Cmn.File.GetDirectory_FromFilePath(from, out Pb.Cmn.ErrTxt1);
-                // The share directory is emptied only for the row at index 0, and only when that
-                // row is not skipped. Other rows' directories are never cleared.
-                if (i == 0 && System.IO.Directory.Exists(fromDir))
+                // Each sent stay's share directory is emptied once, before its first photo is
+                // copied, so it ends up holding the tablet's photos and thumbnails only.
+                if (clrDirLst.Add(fromDir) && System.IO.Directory.Exists(fromDir))
                 {
                     //フォルダーのデータ取得
                     string[] dataLst = Pb.Cmn.File.GetFiles_FromDirectory(fromDir, out Pb.Cmn.ErrTxt1);
@@ -831,6 +868,20 @@ namespace MinesApp001_Main
                     comp = false;
                     err = Pb.Cmn.ErrTxt1;
                     return;
+                }
+
+                //サムネイルのコピー（タブレットにある場合）
+                string toTmb = Pb.Cmn.File.GetNoExtension_FromFile(to, out Pb.Cmn.ErrTxt1) + "_tmb.jpg";
+                if (System.IO.File.Exists(toTmb))
+                {
+                    Pb.Cmn.File.FileCopy(toTmb, Pb.Cmn.File.GetNoExtension_FromFile(from, out Pb.Cmn.ErrTxt1) + "_tmb.jpg", out Pb.Cmn.ErrTxt1);
+                    if (Pb.Cmn.ErrTxt1 != "")
+                    {
+                        process = string.Format("4-2-{0}", i);
+                        comp = false;
+                        err = Pb.Cmn.ErrTxt1;
+                        return;
+                    }
                 }
             }
 

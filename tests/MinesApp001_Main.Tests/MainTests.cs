@@ -57,15 +57,6 @@ public class MainTests : IDisposable
         Assert.Equal("", err);
     }
 
-    /// <summary>サーバのDBで SQL を実行する</summary>
-    void Sql(string sql)
-    {
-        pb.ConnectDB();
-        pb.DbCon.DB_Ins_and_Upd(sql, ref err);
-        pb.DisConnectDB();
-        Assert.Equal("", err);
-    }
-
     d_nyusyo Stay(string nyusyo)
     {
         var l = pb.Get_d_nyusyo(out err, 1, U, nyusyo);
@@ -188,9 +179,9 @@ public class MainTests : IDisposable
     public void View2_KeepsTheStayWhenAnItemCannotBeDeleted()
     {
         AddStay(N, "", "");
-        Sql("CREATE TRIGGER t6_nodel BEFORE DELETE ON d_motimono FOR EACH ROW SIGNAL SQLSTATE '45000'");
+        TestPb.Sql(pb, "CREATE TRIGGER t6_nodel BEFORE DELETE ON d_motimono FOR EACH ROW SIGNAL SQLSTATE '45000'");
         try { View(pb, 2, ViewPick().Concat(new Action[] { () => Ui.Answer("はい"), () => Ui.Answer("OK") }).ToArray()); }
-        finally { Sql("DROP TRIGGER t6_nodel"); }
+        finally { TestPb.Sql(pb, "DROP TRIGGER t6_nodel"); }
 
         Assert.NotNull(Stay(N));
     }

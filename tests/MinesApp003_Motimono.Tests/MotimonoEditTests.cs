@@ -253,15 +253,6 @@ public class MotimonoEditTests : IDisposable
         Assert.Equal("○", Items().Single().chk_flg);
     }
 
-    void Sql(string sql)
-    {
-        string err = "";
-        pb.ConnectDB();
-        pb.DbCon.DB_Ins_and_Upd(sql, ref err);
-        pb.DisConnectDB();
-        Assert.Equal("", err);
-    }
-
     [Fact]
     public void StatusList_SavesADaysStatus_AFailedSaveLeavesTheGridBlank()
     {
@@ -270,7 +261,7 @@ public class MotimonoEditTests : IDisposable
         string day = DateTime.Now.ToString("yyyy/MM/dd"), afterFail = null;
         F04_MotiStatusList f4 = null;
         System.Data.DataTable dt = null;
-        Sql("CREATE TRIGGER T8_fail BEFORE INSERT ON d_moti_status_list FOR EACH ROW SIGNAL SQLSTATE '45000'");
+        TestPb.Sql(pb, "CREATE TRIGGER T8_fail BEFORE INSERT ON d_moti_status_list FOR EACH ROW SIGNAL SQLSTATE '45000'");
         Show(1, () => Assert.True(C<Button>("btnStatusList").Visible), Later(() => Ui.Click(Fm, "btnStatusList")),
             () =>
             {
@@ -283,7 +274,7 @@ public class MotimonoEditTests : IDisposable
             () =>
             {
                 afterFail = dt.Rows[0][day].ToString();
-                Sql("DROP TRIGGER T8_fail");
+                TestPb.Sql(pb, "DROP TRIGGER T8_fail");
                 Ui.Call(f4, "ev_MotiStatusSelect", "紛失", 0, "");
                 f4.Close();
             });

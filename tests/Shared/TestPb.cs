@@ -22,6 +22,16 @@ public static class TestPb
         return pb;
     }
 
+    /// <summary>サーバのDBで SQL を実行する（テストが失敗を起こすトリガーの作成・削除など）</summary>
+    public static void Sql(MinesPub pb, string sql)
+    {
+        string err = "";
+        pb.ConnectDB();
+        pb.DbCon.DB_Ins_and_Upd(sql, ref err);
+        pb.DisConnectDB();
+        if (err != "") throw new Exception(err);
+    }
+
     /// <summary>一色の写真（JPEG）を path に置く（\ 区切りのパスも可）</summary>
     public static void Jpg(string path, Color c)
     {
